@@ -468,7 +468,7 @@ public class HUDLayer : MonoBehaviour {
         Debug.LogError("You have quit with an exception");
     }
     
-    public void ApiRequestExecption(InternalErrorException ex, string method)
+    public void ApiRequestException(InternalErrorException ex, string method)
     {
         SetPauseGUIButtonsInteractcable(true);
         Debug.LogError("You have quit with an exception");

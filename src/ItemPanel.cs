@@ -257,18 +257,18 @@ public class ItemPanel : MonoBehaviour {
 			itemIconLayer1.sprite = Resources.Load<Sprite>("GUI/Color_Shell");
 			// Alpha is forced to 1 so the tint swatch is always opaque, whatever the item data
 			// holds.
-			itemIconLayer1.color = new Color(anItem.ItemData.HeroTint.Color.R, 
-						anItem.ItemData.HeroTint.Color.G, 
-						anItem.ItemData.HeroTint.Color.B, 1.0f);
+			itemIconLayer1.color = new Color((float)anItem.ItemData.HeroTint.Color.R, 
+						(float)anItem.ItemData.HeroTint.Color.G, 
+						(float)anItem.ItemData.HeroTint.Color.B, 1.0f);
 			itemIconLayer1.gameObject.SetActive(true);
 			break;
 		case ItemClass.PAINT:
 			itemIconLayer1.sprite 	= 
 				Resources.Load<Sprite>("GUI/Paint_Splat"); 
 			itemIconLayer1.color 	 = 
-				new Color(anItem.ItemData.PaintJob.PaintColor.R, 
-						anItem.ItemData.PaintJob.PaintColor.G, 
-						anItem.ItemData.PaintJob.PaintColor.B, 1.0f);
+				new Color((float)anItem.ItemData.PaintJob.PaintColor.R, 
+						(float)anItem.ItemData.PaintJob.PaintColor.G, 
+						(float)anItem.ItemData.PaintJob.PaintColor.B, 1.0f);
 			itemIconLayer1.gameObject.SetActive(true);
 			break;
 		case ItemClass.VEHICLE:

@@ -82,7 +82,7 @@ public class LoserPoseBelberen : MonoBehaviour
             {
                 HeroTint tint = aPlayer.Outfit.ActiveTint;
                 // Only RGB is copied, so alpha stays at full opacity.
-                return new Color(tint.Color.R, tint.Color.G, tint.Color.B);
+                return new Color((float)tint.Color.R, (float)tint.Color.G, (float)tint.Color.B);
             }
             else
             {

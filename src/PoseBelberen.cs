@@ -153,7 +153,7 @@ public class PoseBelberen : MonoBehaviour
         if (aPlayer.Outfit.ActiveTint != null)
         {
             HeroTint aTint = aPlayer.Outfit.ActiveTint;
-            return new Color(aTint.Color.R, aTint.Color.G, aTint.Color.B);
+            return new Color((float)aTint.Color.R, (float)aTint.Color.G, (float)aTint.Color.B);
         }
     
         return Color.white;

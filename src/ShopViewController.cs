@@ -225,7 +225,7 @@ public class ShopViewController : MonoBehaviour {
 		}
 	}
 
-	public void ApiExceptionCallback(ItemNotOwnedException ex, String method) {
+	public void ApiRequestException(ItemNotOwnedException ex, String method) {
 		String headline = "Item not owned";
 		String body = "You seem to be trying to equip an item you do not own. Check the ownership state of the item or try again later.";
 		messagePanel.ShowMessage(headline, body, "Ok");

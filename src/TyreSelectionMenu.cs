@@ -78,7 +78,7 @@ public class TyreSelectionMenu: MonoBehaviour {
 		}
 	}
 
-	public void ApiExceptionCallback ( Jalrivik.Belberen.ItemNotOwnedException ex ) {
+	public void ApiRequestException ( Jalrivik.Belberen.ItemNotOwnedException ex, String method ) {
 		Debug.Log ("Item not owned !");
 	}
 }

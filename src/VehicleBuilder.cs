@@ -419,7 +419,7 @@ public class VehicleBuilder : ScriptableObject
 		wheel0Renderer.sprite = Resources.Load<Sprite>(vehicleData.Customization.Rim.Sprite.Path);
 		wheel1Renderer.sprite = Resources.Load<Sprite>(vehicleData.Customization.Rim.Sprite.Path);
 		// The three-argument Color leaves alpha at 1, so the paint is always fully opaque.
-		carBodyRenderer.color = new Color (vehicleData.Customization.PaintJob.PaintColor.R,vehicleData.Customization.PaintJob.PaintColor.G,vehicleData.Customization.PaintJob.PaintColor.B);
+		carBodyRenderer.color = new Color ((float)vehicleData.Customization.PaintJob.PaintColor.R,(float)vehicleData.Customization.PaintJob.PaintColor.G,(float)vehicleData.Customization.PaintJob.PaintColor.B);
 	
 		if (vehicleData.Customization.Theme != null && vehicleData.Customization.Theme.Sprite != null &&
 		    vehicleData.Customization.Theme.Sprite.Path != null && vehicleData.Customization.Theme.Sprite.Path.Length > 0){

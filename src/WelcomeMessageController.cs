@@ -104,12 +104,12 @@ public class WelcomeMessageController : MonoBehaviour {
         PopulateUnlockedItems();
     }
 
-    public void ApiRequestException(InternalErrorException ex)
+    public void ApiRequestException(InternalErrorException ex, string method)
     {
         Debug.LogError(ex);
     }
 
-    public void ApiRequestException(BadRequestException ex)
+    public void ApiRequestException(BadRequestException ex, string method)
     {
         Debug.LogError(ex);
     }

@@ -2,6 +2,10 @@ namespace Jalrivik.Belberen {
   public partial class BelberenService {
     [global::System.Serializable]
     public partial class changePassword_args : global::Thrift.Protocol.TBase, global::Thrift.Protocol.TAbstractBase {
+      private string _username;
+      private string _oldPassword;
+      private string _newPassword;
+      public Isset __isset;
       /// <summary>
       /// Holds one flag per argument field, all false until the matching property setter runs.
       /// </summary>
@@ -10,6 +14,116 @@ namespace Jalrivik.Belberen {
         public bool username;
         public bool oldPassword;
         public bool newPassword;
+      }
+      public changePassword_args() {
+      }
+      public string Username {
+        get {
+          return _username;
+        }
+        set {
+          __isset.username = true;
+          this._username = value;
+        }
+      }
+      public string OldPassword {
+        get {
+          return _oldPassword;
+        }
+        set {
+          __isset.oldPassword = true;
+          this._oldPassword = value;
+        }
+      }
+      public string NewPassword {
+        get {
+          return _newPassword;
+        }
+        set {
+          __isset.newPassword = true;
+          this._newPassword = value;
+        }
+      }
+      public void Read (global::Thrift.Protocol.TProtocol iprot) {
+        iprot.IncrementRecursionDepth();
+        try {
+          global::Thrift.Protocol.TField field;
+          iprot.ReadStructBegin();
+          while (true)
+          {
+            field = iprot.ReadFieldBegin();
+            if (field.Type == global::Thrift.Protocol.TType.Stop) { 
+              break;
+            }
+            switch (field.ID)
+            {
+              case 1:
+                if (field.Type == global::Thrift.Protocol.TType.String) {
+                  Username = iprot.ReadString();
+                } else { 
+                  global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                }
+                break;
+              case 2:
+                if (field.Type == global::Thrift.Protocol.TType.String) {
+                  OldPassword = iprot.ReadString();
+                } else { 
+                  global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                }
+                break;
+              case 3:
+                if (field.Type == global::Thrift.Protocol.TType.String) {
+                  NewPassword = iprot.ReadString();
+                } else { 
+                  global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                }
+                break;
+              default: 
+                global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                break;
+            }
+            iprot.ReadFieldEnd();
+          }
+          iprot.ReadStructEnd();
+        } finally {
+          iprot.DecrementRecursionDepth();
+        }
+      }
+      public void Write(global::Thrift.Protocol.TProtocol oprot) {
+        oprot.IncrementRecursionDepth();
+        try {
+          global::Thrift.Protocol.TStruct struc = new global::Thrift.Protocol.TStruct("changePassword_args");
+          oprot.WriteStructBegin(struc);
+          global::Thrift.Protocol.TField field = new global::Thrift.Protocol.TField();
+          if (Username != null && __isset.username) {
+            field.Name = "username";
+            field.Type = global::Thrift.Protocol.TType.String;
+            field.ID = 1;
+            oprot.WriteFieldBegin(field);
+            oprot.WriteString(Username);
+            oprot.WriteFieldEnd();
+          }
+          if (OldPassword != null && __isset.oldPassword) {
+            field.Name = "oldPassword";
+            field.Type = global::Thrift.Protocol.TType.String;
+            field.ID = 2;
+            oprot.WriteFieldBegin(field);
+            oprot.WriteString(OldPassword);
+            oprot.WriteFieldEnd();
+          }
+          if (NewPassword != null && __isset.newPassword) {
+            field.Name = "newPassword";
+            field.Type = global::Thrift.Protocol.TType.String;
+            field.ID = 3;
+            oprot.WriteFieldBegin(field);
+            oprot.WriteString(NewPassword);
+            oprot.WriteFieldEnd();
+          }
+          oprot.WriteFieldStop();
+          oprot.WriteStructEnd();
+        } finally {
+          oprot.DecrementRecursionDepth();
+        }
       }
       /// <summary>
       /// Includes a field only when it is both flagged and non-null. With none set, the output is
@@ -1151,6 +1265,66 @@ namespace Jalrivik.Belberen {
         } finally {
           iprot.DecrementRecursionDepth();
         }
+      }
+      public void Write(global::Thrift.Protocol.TProtocol oprot) {
+        oprot.IncrementRecursionDepth();
+        try {
+          global::Thrift.Protocol.TStruct struc = new global::Thrift.Protocol.TStruct("changeEmail_args");
+          oprot.WriteStructBegin(struc);
+          global::Thrift.Protocol.TField field = new global::Thrift.Protocol.TField();
+          if (Username != null && __isset.username) {
+            field.Name = "username";
+            field.Type = global::Thrift.Protocol.TType.String;
+            field.ID = 1;
+            oprot.WriteFieldBegin(field);
+            oprot.WriteString(Username);
+            oprot.WriteFieldEnd();
+          }
+          if (Password != null && __isset.password) {
+            field.Name = "password";
+            field.Type = global::Thrift.Protocol.TType.String;
+            field.ID = 2;
+            oprot.WriteFieldBegin(field);
+            oprot.WriteString(Password);
+            oprot.WriteFieldEnd();
+          }
+          if (NewEmail != null && __isset.newEmail) {
+            field.Name = "newEmail";
+            field.Type = global::Thrift.Protocol.TType.String;
+            field.ID = 3;
+            oprot.WriteFieldBegin(field);
+            oprot.WriteString(NewEmail);
+            oprot.WriteFieldEnd();
+          }
+          oprot.WriteFieldStop();
+          oprot.WriteStructEnd();
+        } finally {
+          oprot.DecrementRecursionDepth();
+        }
+      }
+      public override string ToString() {
+        System.Text.StringBuilder __sb = new System.Text.StringBuilder("changeEmail_args(");
+        bool __first = true;
+        if (Username != null && __isset.username) {
+          if(!__first) { __sb.Append(", "); }
+          __first = false;
+          __sb.Append("Username: ");
+          __sb.Append(Username);
+        }
+        if (Password != null && __isset.password) {
+          if(!__first) { __sb.Append(", "); }
+          __first = false;
+          __sb.Append("Password: ");
+          __sb.Append(Password);
+        }
+        if (NewEmail != null && __isset.newEmail) {
+          if(!__first) { __sb.Append(", "); }
+          __first = false;
+          __sb.Append("NewEmail: ");
+          __sb.Append(NewEmail);
+        }
+        __sb.Append(")");
+        return __sb.ToString();
       }
     }
   }

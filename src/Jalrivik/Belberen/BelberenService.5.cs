@@ -14,7 +14,7 @@ namespace Jalrivik.Belberen
   /// * Service for accessing Belberen data
   /// 
   /// </summary>
-  public class BelberenService {
+  public partial class BelberenService {
     /// <summary>
     /// Blocking calls. This extends the base Jalrivik service interface, so an implementer must
     /// also provide all of its methods.

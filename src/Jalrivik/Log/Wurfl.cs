@@ -6,7 +6,7 @@ namespace Jalrivik.Log
   /// ID or type breaks compatibility with data already written.
   /// </summary>
   [System.Serializable()]
-  public class Wurfl : Thrift.Protocol.TBase, Thrift.Protocol.TAbstractBase
+  public class Wurfl : global::Thrift.Protocol.TBase, global::Thrift.Protocol.TAbstractBase
   {
     private string _wurflId;
     private string _brandName;
@@ -74,21 +74,21 @@ namespace Jalrivik.Log
       }
     }
 
-    public void Read (Thrift.Protocol.TProtocol iprot)
+    public void Read (global::Thrift.Protocol.TProtocol iprot)
     {
       // Decremented in the finally block so that a throwing read does not leave the protocol's
       // depth counter raised.
       iprot.IncrementRecursionDepth();
       try
       {
-        Thrift.Protocol.TField field;
+        global::Thrift.Protocol.TField field;
         iprot.ReadStructBegin();
         // Loops until the Stop marker. Fields missing from the stream keep their previous values
         // and flags, because nothing is reset first.
         while (true)
         {
           field = iprot.ReadFieldBegin();
-          if (field.Type == Thrift.Protocol.TType.Stop) { 
+          if (field.Type == global::Thrift.Protocol.TType.Stop) { 
             break;
           }
           switch (field.ID)
@@ -96,44 +96,44 @@ namespace Jalrivik.Log
             case 1:
               // A known ID with an unexpected type is skipped rather than failing, like an unknown
               // ID.
-              if (field.Type == Thrift.Protocol.TType.String) {
+              if (field.Type == global::Thrift.Protocol.TType.String) {
                 // Assigning through the property also marks the field as set, so a later Write
                 // sends it again.
                 WurflId = iprot.ReadString();
               } else { 
-                Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
               }
               break;
             case 2:
-              if (field.Type == Thrift.Protocol.TType.String) {
+              if (field.Type == global::Thrift.Protocol.TType.String) {
                 BrandName = iprot.ReadString();
               } else { 
-                Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
               }
               break;
             case 3:
-              if (field.Type == Thrift.Protocol.TType.String) {
+              if (field.Type == global::Thrift.Protocol.TType.String) {
                 ModelName = iprot.ReadString();
               } else { 
-                Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
               }
               break;
             case 4:
-              if (field.Type == Thrift.Protocol.TType.String) {
+              if (field.Type == global::Thrift.Protocol.TType.String) {
                 MarketingName = iprot.ReadString();
               } else { 
-                Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
               }
               break;
             case 5:
-              if (field.Type == Thrift.Protocol.TType.String) {
+              if (field.Type == global::Thrift.Protocol.TType.String) {
                 ManufacturerName = iprot.ReadString();
               } else { 
-                Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+                global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
               }
               break;
             default: 
-              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+              global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
               break;
           }
           iprot.ReadFieldEnd();
@@ -146,17 +146,17 @@ namespace Jalrivik.Log
       }
     }
 
-    public void Write(Thrift.Protocol.TProtocol oprot) {
+    public void Write(global::Thrift.Protocol.TProtocol oprot) {
       oprot.IncrementRecursionDepth();
       try
       {
-        Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("Wurfl");
+        global::Thrift.Protocol.TStruct struc = new global::Thrift.Protocol.TStruct("Wurfl");
         oprot.WriteStructBegin(struc);
         // One TField is reused, and each block overwrites its Name, Type and ID before writing.
-        Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+        global::Thrift.Protocol.TField field = new global::Thrift.Protocol.TField();
         if (WurflId != null && __isset.wurflId) {
           field.Name = "wurflId";
-          field.Type = Thrift.Protocol.TType.String;
+          field.Type = global::Thrift.Protocol.TType.String;
           field.ID = 1;
           oprot.WriteFieldBegin(field);
           oprot.WriteString(WurflId);
@@ -164,7 +164,7 @@ namespace Jalrivik.Log
         }
         if (BrandName != null && __isset.brandName) {
           field.Name = "brandName";
-          field.Type = Thrift.Protocol.TType.String;
+          field.Type = global::Thrift.Protocol.TType.String;
           field.ID = 2;
           oprot.WriteFieldBegin(field);
           oprot.WriteString(BrandName);
@@ -172,7 +172,7 @@ namespace Jalrivik.Log
         }
         if (ModelName != null && __isset.modelName) {
           field.Name = "modelName";
-          field.Type = Thrift.Protocol.TType.String;
+          field.Type = global::Thrift.Protocol.TType.String;
           field.ID = 3;
           oprot.WriteFieldBegin(field);
           oprot.WriteString(ModelName);
@@ -180,7 +180,7 @@ namespace Jalrivik.Log
         }
         if (MarketingName != null && __isset.marketingName) {
           field.Name = "marketingName";
-          field.Type = Thrift.Protocol.TType.String;
+          field.Type = global::Thrift.Protocol.TType.String;
           field.ID = 4;
           oprot.WriteFieldBegin(field);
           oprot.WriteString(MarketingName);
@@ -188,7 +188,7 @@ namespace Jalrivik.Log
         }
         if (ManufacturerName != null && __isset.manufacturerName) {
           field.Name = "manufacturerName";
-          field.Type = Thrift.Protocol.TType.String;
+          field.Type = global::Thrift.Protocol.TType.String;
           field.ID = 5;
           oprot.WriteFieldBegin(field);
           oprot.WriteString(ManufacturerName);

@@ -18,5 +18,7 @@ namespace Jalrivik.Belberen.Item
     HERO_EYE = 6,
     HERO_MOUTH = 7,
     HERO_TINT = 8,
+    BACKGROUND = 9,
+    UNKNOWN = 10,
   }
 }

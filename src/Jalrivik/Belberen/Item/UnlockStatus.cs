@@ -19,5 +19,6 @@ namespace Jalrivik.Belberen.Item
     UNLOCKED = 1,
     SOFT_LOCKED = 2,
     HARD_LOCKED = 3,
+    IAP_LOCKED = 4,
   }
 }

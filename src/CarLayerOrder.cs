@@ -1,0 +1,13 @@
+/// <summary>
+/// Draw order of a car's parts within the "PlayerCar" sorting layer, back to front.
+/// </summary>
+public enum CarLayerOrder
+{
+	Frame,
+	ThemeSkin,
+	FrameAccent,
+	Chassis,
+	Strut,
+	Tire,
+	Rim,
+}

@@ -1,0 +1,6 @@
+namespace Jalrivik.Api.Content {
+  public partial class ContentService {
+    public interface Iface : ISync {
+    }
+  }
+}

@@ -1,0 +1,6 @@
+namespace Jalrivik.Belberen {
+  public partial class BelberenService {
+    public interface Iface : ISync {
+    }
+  }
+}

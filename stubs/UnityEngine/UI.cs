@@ -1,0 +1,116 @@
+// Stand-in for Unity UI (UnityEngine.UI): components keep what is set; nothing is laid out or drawn. Button.onClick.Invoke() presses a button.
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.EventSystems
+{
+    public abstract class UIBehaviour : MonoBehaviour { }
+}
+
+namespace UnityEngine.UI
+{
+    [RequireComponent(typeof(RectTransform))]
+    public abstract class Graphic : UIBehaviour
+    {
+        public Color color { get; set; } = Color.white;
+        public Material material { get; set; }
+        public bool raycastTarget { get; set; } = true;
+        public RectTransform rectTransform { get { return transform as RectTransform; } }
+    }
+
+    public abstract class MaskableGraphic : Graphic { }
+
+    public class Image : MaskableGraphic
+    {
+        public Sprite sprite { get; set; }
+    }
+
+    public class Text : MaskableGraphic
+    {
+        string value = "";
+        public string text { get { return value; } set { this.value = value ?? ""; } }
+    }
+
+    public class Selectable : UIBehaviour
+    {
+        public bool interactable { get; set; } = true;
+        public Graphic targetGraphic { get; set; }
+
+        // The target graphic, else the Image on this object; one is added if there is none, as a
+        // default Unity control has one.
+        public Image image
+        {
+            get
+            {
+                if (targetGraphic is Image i) return i;
+                Image own = GetComponent<Image>();
+                if (own == null) own = gameObject.AddComponent<Image>();
+                targetGraphic = own;
+                return own;
+            }
+            set { targetGraphic = value; }
+        }
+    }
+
+    public class Button : Selectable
+    {
+        public class ButtonClickedEvent : UnityEvent { }
+
+        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+    }
+
+    public class InputField : Selectable
+    {
+        string value = "";
+        public string text { get { return value; } set { this.value = value ?? ""; } }
+    }
+
+    // value stays within [minValue, maxValue].
+    [RequireComponent(typeof(RectTransform))]
+    public class Slider : Selectable
+    {
+        float min, max = 1f, current;
+        public float minValue { get { return min; } set { min = value; current = Clamp(current); } }
+        public float maxValue { get { return max; } set { max = value; current = Clamp(current); } }
+        public float value { get { return current; } set { current = Clamp(value); } }
+        float Clamp(float v) { return Mathf.Clamp(v, min, max); }
+    }
+
+    [RequireComponent(typeof(RectTransform))]
+    public class Scrollbar : Selectable
+    {
+        float sizeValue = 0.2f;
+        public float size { get { return sizeValue; } set { sizeValue = Mathf.Clamp01(value); } }
+    }
+
+    [RequireComponent(typeof(RectTransform))]
+    public class ScrollRect : UIBehaviour { }
+
+    [RequireComponent(typeof(RectTransform))]
+    public abstract class LayoutGroup : UIBehaviour
+    {
+        public RectOffset padding { get; set; } = new RectOffset();
+    }
+
+    public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup { }
+
+    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
+
+    public class GridLayoutGroup : LayoutGroup
+    {
+        public Vector2 cellSize { get; set; } = new Vector2(100f, 100f);
+        public Vector2 spacing { get; set; }
+    }
+
+    [RequireComponent(typeof(RectTransform))]
+    public class ContentSizeFitter : UIBehaviour { }
+
+    [RequireComponent(typeof(RectTransform))]
+    public class AspectRatioFitter : UIBehaviour
+    {
+        public enum AspectMode { None, WidthControlsHeight, HeightControlsWidth, FitInParent, EnvelopeParent }
+
+        public AspectMode aspectMode { get; set; }
+        public float aspectRatio { get; set; } = 1f;
+    }
+}
