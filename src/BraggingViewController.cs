@@ -3,6 +3,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Jalrivik.Belberen.Gameplay;
 using Jalrivik.Belberen.Common;
+using Jalrivik.Belberen.Player;
+using Jalrivik.Belberen.Garage;
 using System.IO;
 
 public class BraggingViewController : MonoBehaviour {

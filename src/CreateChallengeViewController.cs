@@ -7,7 +7,6 @@ using Jalrivik.Belberen;
 using Jalrivik.Belberen.Gameplay;
 using Jalrivik.Belberen.Player;
 using Jalrivik.Belberen.Garage;
-using Jalrivik.Belberen.Gameplay.Impl;
 using Jalrivik.Api;
 
 public class CreateChallengeViewController : MonoBehaviour

@@ -5,12 +5,10 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Jalrivik.Api;
-using Jalrivik.Cores.Api;
 using Jalrivik.Belberen;
 using Jalrivik.Belberen.Gameplay;
 using Jalrivik.Belberen.Player;
 using Jalrivik.Belberen.Item;
-using Jalrivik.Belberen.Event;
 
 public class FriendsViewController : MonoBehaviour {
     public Scrollbar preloadingProgressBar;

@@ -12,7 +12,6 @@ using Jalrivik.Belberen.Player;
 using Jalrivik.Belberen.Gameplay;
 using Jalrivik.Belberen.Outfit;
 using Jalrivik.Belberen.Garage;
-using Jalrivik.Belberen.Purchase;
 using Jalrivik.Belberen.Common;
 using Jalrivik.Api;
 using evt = EventHandler;

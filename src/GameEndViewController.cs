@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 using Jalrivik.Api;
-using Jalrivik.Cores.Api;
 using Jalrivik.Belberen;
 using Jalrivik.Belberen.Gameplay;
 using Jalrivik.Belberen.Player;

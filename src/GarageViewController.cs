@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
-using Jalrivik.Cores.Api;
 using Jalrivik.Belberen;
 using Jalrivik.Belberen.Player;
 using Jalrivik.Belberen.Gameplay;

@@ -5,8 +5,6 @@ using Jalrivik.Belberen;
 using Jalrivik.Api;
 using Jalrivik.Belberen.Player;
 using Jalrivik.Belberen.Gameplay;
-using Jalrivik.Belberen.Config;
-using Jalrivik.Belberen.Track;
 using Thrift.Transport;
 using Jalrivik.Model.Config;
 using Jalrivik.Model.Messages;

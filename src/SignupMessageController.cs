@@ -2,7 +2,6 @@ using UnityEngine;
 using Jalrivik.Api;
 using Jalrivik.Model.Currency;
 using Jalrivik.Belberen.Item;
-using Jalrivik.Belberen.Claimable;
 using Jalrivik.Belberen.Player;
 
 /// <summary>

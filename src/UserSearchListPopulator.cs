@@ -5,7 +5,6 @@ using Thrift.Protocol;
 using UnityEngine.UI;
 using Jalrivik.Api;
 using Jalrivik.Belberen.Player;
-using Jalrivik.Wallet.Api;
 
 /// <summary>
 /// Lists player search results as panels and reports empty results or API failures in the error

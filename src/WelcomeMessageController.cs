@@ -4,7 +4,6 @@ using Jalrivik.Belberen.Item;
 using System.Collections.Generic;
 using Jalrivik.Api;
 using Jalrivik.Model.Currency;
-using Jalrivik.Belberen.Claimable;
 using Jalrivik.Belberen.Player;
 
 /// <summary>

@@ -8,7 +8,7 @@ namespace UnityEngine
     public class Component : Object
     {
         internal GameObject go;
-        internal bool awoken, started, enableCalled;
+        internal bool awoken, started, enableCalled, pending;
 
         public GameObject gameObject { get { return go; } }
         public Transform transform { get { return go.transform; } }
@@ -48,6 +48,7 @@ namespace UnityEngine
             get { return isEnabled; }
             set { if (isEnabled == value) return; isEnabled = value; Engine.EnabledChanged(this); }
         }
+        internal void SetEnabledQuiet(bool value) { isEnabled = value; }
         public bool isActiveAndEnabled { get { return isEnabled && go != null && go.activeInHierarchy; } }
     }
 

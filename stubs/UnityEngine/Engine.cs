@@ -693,7 +693,7 @@ namespace UnityEngine
 
         static bool IsSerialized(FieldInfo f)
         {
-            return (f.IsPublic && !f.IsNotSerialized) || f.IsDefined(typeof(SerializeField), false);
+            return (f.IsPublic && !f.IsDefined(typeof(NonSerializedAttribute), false)) || f.IsDefined(typeof(SerializeField), false);
         }
 
         static Object MakeBlank(GameObject owner, Type type, string name)
@@ -805,7 +805,7 @@ namespace UnityEngine
                 foreach (var item in (IList)v) list.Add(CopyValue(item, map, depth + 1, out var e) ? e : null);
                 result = list; return true;
             }
-            if (type.IsSerializable)
+            if (type.IsDefined(typeof(SerializableAttribute), false))
             {
                 var clone = typeof(object).GetMethod("MemberwiseClone", AllInstance).Invoke(v, null);
                 for (var t = type; t != null && t != typeof(object); t = t.BaseType)

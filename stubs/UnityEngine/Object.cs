@@ -7,7 +7,7 @@ namespace UnityEngine
     public class Object
     {
         static int nextId = 1;
-        readonly int instanceId;
+        int instanceId;
         string objName = "";
         internal bool destroyed;
 
@@ -22,6 +22,13 @@ namespace UnityEngine
         internal virtual void SetName(string value) { objName = value ?? ""; }
 
         public int GetInstanceID() { return instanceId; }
+
+        internal Object ShallowCopy()
+        {
+            var o = (Object)MemberwiseClone();
+            o.instanceId = nextId++;
+            return o;
+        }
 
         internal static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 

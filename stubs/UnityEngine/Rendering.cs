@@ -8,6 +8,7 @@ namespace UnityEngine
         static readonly List<string> layerNames = new List<string> { "Default" };
         int layerId;
         Material mat;
+        bool ownMat;
 
         public bool enabled { get; set; } = true;
         public int sortingOrder { get; set; }
@@ -28,11 +29,15 @@ namespace UnityEngine
         }
         public int sortingLayerID { get { return layerId; } set { layerId = value; } }
 
-        // A blank material is made on first use, as Unity makes the renderer's own instance.
+        // The first read makes the renderer its own copy of the material set (or of a blank one), as Unity does.
         public Material material
         {
-            get { if (mat == null) mat = new Material { name = "Default-Material (Instance)" }; return mat; }
-            set { mat = value; }
+            get
+            {
+                if (!ownMat) { mat = mat != null ? new Material(mat) { name = mat.name + " (Instance)" } : new Material { name = "Default-Material (Instance)" }; ownMat = true; }
+                return mat;
+            }
+            set { mat = value; ownMat = false; }
         }
     }
 

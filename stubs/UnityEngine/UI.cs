@@ -18,14 +18,12 @@ namespace UnityEngine.UI
         public RectTransform rectTransform { get { return transform as RectTransform; } }
     }
 
-    public abstract class MaskableGraphic : Graphic { }
-
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite { get; set; }
     }
 
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         string value = "";
         public string text { get { return value; } set { this.value = value ?? ""; } }
@@ -34,21 +32,10 @@ namespace UnityEngine.UI
     public class Selectable : UIBehaviour
     {
         public bool interactable { get; set; } = true;
-        public Graphic targetGraphic { get; set; }
-
-        // The target graphic, else the Image on this object; one is added if there is none, as a
-        // default Unity control has one.
+        // The Image on this object; one is added if there is none, as a default Unity control has one.
         public Image image
         {
-            get
-            {
-                if (targetGraphic is Image i) return i;
-                Image own = GetComponent<Image>();
-                if (own == null) own = gameObject.AddComponent<Image>();
-                targetGraphic = own;
-                return own;
-            }
-            set { targetGraphic = value; }
+            get { Image own = GetComponent<Image>(); return own != null ? own : gameObject.AddComponent<Image>(); }
         }
     }
 
@@ -92,9 +79,7 @@ namespace UnityEngine.UI
         public RectOffset padding { get; set; } = new RectOffset();
     }
 
-    public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup { }
-
-    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
+    public class HorizontalLayoutGroup : LayoutGroup { }
 
     public class GridLayoutGroup : LayoutGroup
     {

@@ -474,7 +474,7 @@ public static class GameScenes
     }
 
     // Loaded over the results screen after a finished challenge.
-    static void BraggingFullScreen()
+    static void BraggingScreen()
     {
         var scenery = Root("BraggingScreenScenery").transform;
         var winnerSpot = Go("WinnerCarSpawnPoint", scenery);
