@@ -95,7 +95,8 @@ namespace UnityEngine.Purchasing
         // Products passed to ConfirmPendingPurchase, oldest first (a copy).
         public static List<Product> ConfirmedPurchases { get { lock (confirmed) return new List<Product>(confirmed); } }
 
-        public static void ClearConfirmedPurchases() { lock (confirmed) confirmed.Clear(); }
+        // Test-only: forgets the confirmed purchases and an unused arming.
+        public static void TestReset() { lock (confirmed) { confirmed.Clear(); completeNext = false; } }
 
         internal static bool TakeCompleteNext() { lock (confirmed) { bool b = completeNext; completeNext = false; return b; } }
         internal static int NextTransaction() { lock (confirmed) return ++transactions; }
