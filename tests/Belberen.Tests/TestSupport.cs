@@ -23,3 +23,37 @@ static class TestData
 public class GameCollection
 {
 }
+
+/// <summary>
+/// Each game test starts from an emptied data folder and PlayerPrefs, an engine with no objects,
+/// and the start's own scene table.
+/// </summary>
+[Collection ("game")]
+public abstract class GameTest
+{
+	protected GameTest ()
+	{
+		if (Directory.Exists (TestData.Folder)) {
+			Directory.Delete (TestData.Folder, true);
+		}
+		Directory.CreateDirectory (TestData.Folder);
+		UnityEngine.Engine.Reset ();
+		GameScenes.Register ();
+	}
+
+	/// <summary>Runs frames until the condition holds, giving the server's answers time to arrive.</summary>
+	protected static void RunUntil (Func<bool> done, string what, int seconds = 20)
+	{
+		DateTime end = DateTime.UtcNow.AddSeconds (seconds);
+		while (!done ()) {
+			Assert.True (DateTime.UtcNow < end, "timed out waiting for " + what);
+			UnityEngine.Engine.Frame ();
+			System.Threading.Thread.Sleep (1);
+		}
+	}
+
+	protected static string ActiveScene ()
+	{
+		return UnityEngine.SceneManagement.SceneManager.GetActiveScene ().name;
+	}
+}
