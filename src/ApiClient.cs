@@ -27,7 +27,6 @@ public class ApiClient
 	private static ApiClient _sharedClient;
 
 	private IAuthenticator _authenticator;
-	private GameConfig _appInfo = new GameConfig ();
 	private ApiClientDispatcher _dispatcher;
 
 	public static ApiClient SharedClient (IAuthenticator anAuthenticator = null)
@@ -269,7 +268,7 @@ public class ApiClient
 			_dispatcher = dispatcherObject.AddComponent<ApiClientDispatcher> ();
 		}
 		ApiClientDispatcher dispatcher = _dispatcher;
-		string endpoint = _appInfo.GetApiEndpoint ();
+		string endpoint = new GameConfig ().GetApiEndpoint ();
 		dispatcher.Started ();
 		Task.Run (() => {
 			ZEDTHttpClient transport = null;

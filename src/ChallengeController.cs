@@ -11,6 +11,7 @@ public class ChallengeController : ScriptableObject {
 	
 	public Jalrivik.Belberen.Gameplay.Replay player1Gameplay;
 	public Jalrivik.Belberen.Gameplay.Replay player2Gameplay; 
+	public Jalrivik.Belberen.Player.Player player2;
 
 	/// <summary>
 	/// Lazily creates one shared instance kept across scene loads, so challenge state survives
@@ -31,6 +32,7 @@ public class ChallengeController : ScriptableObject {
 	#region Initiated challenges
 	public void InitiateChallengeAgainstPlayer(Jalrivik.Belberen.Player.Player player2){
 		_isIncomingChallenge = false;
+		this.player2 = player2;
 	}
 	
 	public void InitiatedChallengeBeganRacing(){}

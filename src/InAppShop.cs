@@ -116,7 +116,9 @@ public class Purchaser : IStoreListener
                 }
             }
         }
-        inAppProductDelegate.InitializedProducts(containerProducts);
+        // The store grid registers only when it opens; until then it reads containerProducts itself.
+        if (inAppProductDelegate != null)
+            inAppProductDelegate.InitializedProducts(containerProducts);
     }
 
     public void OnInitializeFailed(InitializationFailureReason error)

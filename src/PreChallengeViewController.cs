@@ -14,6 +14,7 @@ public class PreChallengeViewController : MonoBehaviour
 
     private Player player;
     private List<Player> opponents;
+    private AsyncOperation sceneLoader;
     
     /// <summary>
     /// All panels start hidden; a panel appears only once it gets a player.
@@ -25,6 +26,40 @@ public class PreChallengeViewController : MonoBehaviour
       {
         panel.gameObject.SetActive(false);
       }
+    }
+
+    // Shows the picked friend against the local player and asks the server for the challenge race.
+    void Start()
+    {
+      Player opponent = ChallengeController.CurrentController().player2;
+      SetPlayer(GameData.SharedData().localPlayer);
+      SetOpponents(new List<Player> { opponent });
+      UpdateStatus("Creating challenge..", 0f);
+      ApiClient.SharedClient().CreateChallengeAgainstPlayer(opponent, this);
+    }
+
+    void Update()
+    {
+      if (sceneLoader != null)
+      {
+        UpdateStatus("Loading level..", sceneLoader.progress);
+      }
+    }
+
+    public void SetSceneLoadingOperation(AsyncOperation anOperation)
+    {
+      sceneLoader = anOperation;
+    }
+
+    public void ApiRequestCallback(Jalrivik.Belberen.Gameplay.Race aRace, string method)
+    {
+      SetLoadingScreen(Resources.Load<Sprite>("GUI/TrackPortraits/" + aRace.Track.Name));
+      NavigationController.SharedController().PlayRace(aRace, this);
+    }
+
+    public void ApiRequestException(System.Exception ex, string method)
+    {
+      UpdateStatus("You cannot challenge this person at the moment");
     }
 
     public void SetPlayer(Player aPlayer)

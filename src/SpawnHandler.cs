@@ -100,7 +100,7 @@ public class SpawnHandler : ScriptableObject {
 
     /// <summary>
     /// Expects children named Belberen_head and Belberen_body, with arm/hand below the body. The
-    /// headgear is child 0 of the head. Without an in-game sprite path the headgear is hidden.
+    /// headgear is child 0 of the head. Without headgear or its in-game sprite path it is hidden.
     /// </summary>
     private void ApplyCustomizationToHeroPrefab(Jalrivik.Belberen.Outfit.Outfit anOutfit, GameObject aHeroGameObject)
     {
@@ -113,7 +113,7 @@ public class SpawnHandler : ScriptableObject {
         SpriteRenderer headgearRenderer = headgearObject.GetComponent<SpriteRenderer>();
         
         HeadGear activeHeadGear = anOutfit.ActiveHeadGear;
-        if (activeHeadGear.InGameSprite != null && activeHeadGear.InGameSprite.Path != null)
+        if (activeHeadGear != null && activeHeadGear.InGameSprite != null && activeHeadGear.InGameSprite.Path != null)
         {
             Sprite headgearSprite = Resources.Load<Sprite>(activeHeadGear.InGameSprite.Path);
             headgearRenderer.sprite = headgearSprite;

@@ -29,9 +29,7 @@ namespace UnityEngine
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isMobilePlatform { get { return true; } }
         public static int targetFrameRate { get; set; } = -1;
-        public static string version { get { return "1.0"; } }
 
         public static void OpenURL(string url)
         {
@@ -53,7 +51,6 @@ namespace UnityEngine
         public static float deltaTime { get; private set; } = Engine.FrameTime;
         public static float fixedDeltaTime { get; set; } = Engine.FrameTime;
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
         public static float timeSinceLevelLoad { get; private set; }
         public static int frameCount { get; private set; }
@@ -73,14 +70,13 @@ namespace UnityEngine
             deltaTime = Engine.FrameTime * scale;
             time += deltaTime;
             timeSinceLevelLoad += deltaTime;
-            unscaledTime += Engine.FrameTime;
             realtimeSinceStartup += Engine.FrameTime;
         }
         internal static void LevelLoaded() { timeSinceLevelLoad = 0f; }
         internal static void Reset()
         {
             scale = 1f; deltaTime = Engine.FrameTime; fixedDeltaTime = Engine.FrameTime;
-            time = 0f; unscaledTime = 0f; realtimeSinceStartup = 0f; timeSinceLevelLoad = 0f; frameCount = 0;
+            time = 0f; realtimeSinceStartup = 0f; timeSinceLevelLoad = 0f; frameCount = 0;
         }
     }
 
@@ -88,7 +84,6 @@ namespace UnityEngine
     {
         public static int width { get { return 1280; } }
         public static int height { get { return 720; } }
-        public static float dpi { get { return 320f; } }
     }
 
     public static class SystemInfo

@@ -37,14 +37,13 @@ namespace UnityEngine
         class Routine
         {
             public MonoBehaviour owner; public Coroutine handle; public readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-            public int resumeFrame; public float resumeTime; public object waitOn; public bool endOfFrame, fixedStep;
+            public int resumeFrame; public float resumeTime; public object waitOn;
         }
         class InvokeEntry { public MonoBehaviour owner; public string name; public float due, repeat; }
 
         // ---- host API ----
         public static void AddScene(string name, Action build) { scenes[name] = build; }
         public static void AddPrefab(string path, Func<GameObject> build) { prefabs[path] = build; templates.Remove(path); }
-        public static bool HasScene(string name) { return scenes.ContainsKey(name); }
 
         /// <summary>Runs host code that creates objects as a scene load does: blank engine fields filled, then Awake/OnEnable.</summary>
         public static void Build(Action build)
@@ -76,17 +75,15 @@ namespace UnityEngine
             if (Time.timeScale > 0f)
             {
                 Dispatch("FixedUpdate");
-                RunRoutines(r => r.fixedStep);
                 RunStarts();
             }
             Dispatch("Update");
-            RunRoutines(null);
+            RunRoutines();
             RunInvokes();
             Dispatch("LateUpdate");
             GUI.BeginFrame();
             Dispatch("OnGUI");
             GUI.EndFrame();
-            RunRoutines(r => r.endOfFrame);
             ProcessDestroyQueue();
         }
 
@@ -116,7 +113,7 @@ namespace UnityEngine
         /// <summary>Delivers a physics message (OnTriggerEnter2D, OnCollisionEnter2D ...) to every script on the target, as the physics engine would.</summary>
         public static void SendTrigger(GameObject target, string message, object arg)
         {
-            if (Object.IsNull(target) || !target.activeInHierarchy) return;
+            if (Object.IsNull(target) || target.template || !target.activeInHierarchy) return;
             foreach (var c in target.Live()) if (c is MonoBehaviour && c.awoken) Call(c, message, arg, true);
         }
 
@@ -177,15 +174,6 @@ namespace UnityEngine
             return null;
         }
 
-        internal static Type FindType(string name)
-        {
-            foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                var t = a.GetType(name, false);
-                if (t != null) return t;
-            }
-            return null;
-        }
 
         // ---- components and lifecycle ----
         internal static Component AddComponent(GameObject g, Type type)
@@ -387,7 +375,7 @@ namespace UnityEngine
         {
             if (g.destroyed || g.template || !g.activeInHierarchy) return false;
             bool any = false;
-            foreach (var c in g.Live()) if (c is MonoBehaviour) any |= Call(c, name, arg, hasArg && arg != null || hasArg);
+            foreach (var c in g.Live()) if (c is MonoBehaviour) any |= Call(c, name, arg, hasArg);
             return any;
         }
 
@@ -402,7 +390,7 @@ namespace UnityEngine
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
-            if (owner.destroyed || owner.go == null || !owner.go.activeInHierarchy)
+            if (owner.destroyed || owner.go == null || owner.go.template || !owner.go.activeInHierarchy)
             {
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + (owner.go == null ? "" : owner.go.GetName()) + "' is inactive!");
                 return null;
@@ -414,15 +402,15 @@ namespace UnityEngine
             return r.handle;
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, string methodName, object value)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, string methodName)
         {
             MethodInfo m = null;
             for (var t = owner.GetType(); t != null && m == null; t = t.BaseType)
                 foreach (var mi in t.GetMethods(AllInstance | BindingFlags.DeclaredOnly))
-                    if (mi.Name == methodName && typeof(IEnumerator).IsAssignableFrom(mi.ReturnType) && mi.GetParameters().Length <= 1) { m = mi; break; }
+                    if (mi.Name == methodName && typeof(IEnumerator).IsAssignableFrom(mi.ReturnType) && mi.GetParameters().Length == 0) { m = mi; break; }
             if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
             IEnumerator e;
-            try { e = (IEnumerator)m.Invoke(owner, m.GetParameters().Length == 1 ? new[] { value } : null); }
+            try { e = (IEnumerator)m.Invoke(owner, null); }
             catch (TargetInvocationException ex) { Report(ex.InnerException ?? ex); return null; }
             var c = StartCoroutine(owner, e);
             if (c != null) c.methodName = methodName;
@@ -433,7 +421,7 @@ namespace UnityEngine
         {
             foreach (var r in routines.ToArray())
             {
-                if (r.owner != owner && !ReferenceEquals(r.owner, owner)) continue;
+                if (!ReferenceEquals(r.owner, owner)) continue;
                 if (routine != null && r.handle.routine != routine) continue;
                 if (handle != null && r.handle != handle) continue;
                 if (methodName != null && r.handle.methodName != methodName) continue;
@@ -454,15 +442,13 @@ namespace UnityEngine
                 if (r.handle.done) return;
                 if (!more) { r.stack.Pop(); continue; }
                 object y = e.Current;
-                r.waitOn = null; r.endOfFrame = false; r.fixedStep = false;
+                r.waitOn = null;
                 r.resumeFrame = Time.frameCount + 1; r.resumeTime = 0f;
                 switch (y)
                 {
                     case WaitForSeconds w: r.resumeTime = Time.time + w.seconds; r.resumeFrame = 0; break;
                     case Coroutine c: if (!c.done) r.waitOn = c; else continue; break;
                     case AsyncOperation op: if (!op.isDone) r.waitOn = op; else continue; break;
-                    case WaitForEndOfFrame _: r.endOfFrame = true; r.resumeFrame = Time.frameCount; break;
-                    case WaitForFixedUpdate _: r.fixedStep = true; break;
                     case IEnumerator nested: r.stack.Push(nested); continue;
                 }
                 return;
@@ -478,14 +464,12 @@ namespace UnityEngine
             return Time.frameCount >= r.resumeFrame;
         }
 
-        static void RunRoutines(Func<Routine, bool> kind)
+        static void RunRoutines()
         {
             foreach (var r in routines.ToArray())
             {
                 if (!routines.Contains(r)) continue;
                 if (r.owner.destroyed || !r.owner.go.activeInHierarchy) { Finish(r); continue; }
-                bool special = r.endOfFrame || r.fixedStep;
-                if (kind == null ? special : !kind(r)) continue;
                 if (Ready(r)) Step(r);
             }
         }
@@ -558,14 +542,14 @@ namespace UnityEngine
                 case Component c:
                     if (c.go != null && c.go.activeInHierarchy) Disable(c);
                     if (c.awoken) Call(c, "OnDestroy", null, false);
-                    Forget(c);
                     if (c.go != null) c.go.components.Remove(c);
+                    Forget(c);
                     break;
                 case ScriptableObject so:
                     Call(so, "OnDisable", null, false);
                     Call(so, "OnDestroy", null, false);
-                    so.destroyed = true;
                     scriptables.Remove(so);
+                    so.destroyed = true;
                     break;
                 default:
                     obj.destroyed = true;
@@ -577,9 +561,9 @@ namespace UnityEngine
         {
             foreach (var c in g.Live()) if (c.awoken && !(c is Transform)) Call(c, "OnDestroy", null, false);
             foreach (var ch in g.tr.children.ToArray()) if (!ch.destroyed) DestroyTree(ch.go);
+            objects.Remove(g);
             foreach (var c in g.components) Forget(c);
             g.destroyed = true;
-            objects.Remove(g);
         }
 
         static void Forget(Component c)
@@ -713,7 +697,7 @@ namespace UnityEngine
         }
 
         // ---- Instantiate ----
-        internal static Object Clone(Object original, Vector3? position, Quaternion? rotation, Transform parent)
+        internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
         {
             if (Object.IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject src = original as GameObject ?? (original as Component)?.go;
@@ -724,7 +708,6 @@ namespace UnityEngine
                 var copy = CloneTree(src, map, pairs);
                 copy.SetName(src.GetName() + "(Clone)");
                 foreach (var p in pairs) CopyFields(p.Key, p.Value, map);
-                if (parent != null) copy.tr.SetParent(parent, false);
                 if (position.HasValue) copy.tr.position = position.Value;
                 if (rotation.HasValue) copy.tr.rotation = rotation.Value;
                 if (pending != null && !copy.template)
@@ -805,7 +788,7 @@ namespace UnityEngine
                 foreach (var item in (IList)v) list.Add(CopyValue(item, map, depth + 1, out var e) ? e : null);
                 result = list; return true;
             }
-            if (type.IsDefined(typeof(SerializableAttribute), false))
+            if (type.IsDefined(typeof(SerializableAttribute), false) && type.Assembly != typeof(object).Assembly)
             {
                 var clone = typeof(object).GetMethod("MemberwiseClone", AllInstance).Invoke(v, null);
                 for (var t = type; t != null && t != typeof(object); t = t.BaseType)

@@ -14,7 +14,6 @@ namespace UnityEngine
         string tagValue = "Untagged";
 
         public GameObject() : this("New Game Object") { }
-        public GameObject(string name) : this(name, null) { }
         public GameObject(string name, params Type[] components)
         {
             SetName(name);
@@ -39,7 +38,7 @@ namespace UnityEngine
         {
             get
             {
-                if (destroyed || template) return false;
+                if (destroyed) return false;
                 for (var t = tr; t != null; t = t.parentTr) if (!t.go.active) return false;
                 return true;
             }
@@ -73,10 +72,6 @@ namespace UnityEngine
         {
             var list = new List<T>(); foreach (var c in Live()) if (c is T t) list.Add(t); return list.ToArray();
         }
-        public Component[] GetComponents(Type type)
-        {
-            var list = new List<Component>(); foreach (var c in Live()) if (type.IsInstanceOfType(c)) list.Add(c); return list.ToArray();
-        }
 
         // Depth-first over this object and its children; inactive subtrees skipped unless includeInactive.
         internal IEnumerable<GameObject> Hierarchy(bool includeInactive)
@@ -94,11 +89,6 @@ namespace UnityEngine
             foreach (var g in Hierarchy(includeInactive)) { var c = g.GetComponent<T>(); if (c != null) return c; }
             return default(T);
         }
-        public Component GetComponentInChildren(Type type)
-        {
-            foreach (var g in Hierarchy(false)) { var c = g.GetComponent(type); if (c != null) return c; }
-            return null;
-        }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
@@ -112,34 +102,14 @@ namespace UnityEngine
                 if (t.go.activeInHierarchy) { var c = t.go.GetComponent<T>(); if (c != null) return c; }
             return default(T);
         }
-        public Component GetComponentInParent(Type type)
-        {
-            for (var t = tr; t != null; t = t.parentTr)
-                if (t.go.activeInHierarchy) { var c = t.go.GetComponent(type); if (c != null) return c; }
-            return null;
-        }
-        public T[] GetComponentsInParent<T>()
-        {
-            var list = new List<T>();
-            for (var t = tr; t != null; t = t.parentTr) if (t.go.activeInHierarchy) list.AddRange(t.go.GetComponents<T>());
-            return list.ToArray();
-        }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        public void SendMessage(string methodName) { Send(methodName, null, false, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName, object value) { Send(methodName, value, true, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName, object value, SendMessageOptions options) { Send(methodName, value, true, options); }
+        void Send(string methodName, object value, bool hasArg, SendMessageOptions options)
         {
-            if (!Engine.SendMessage(this, methodName, value, true) && options == SendMessageOptions.RequireReceiver)
+            if (!Engine.SendMessage(this, methodName, value, hasArg) && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            bool any = false;
-            foreach (var g in Hierarchy(false)) any |= Engine.SendMessage(g, methodName, parameter, true);
-            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
         }
 
         public static GameObject Find(string name) { return Engine.FindGameObject(name); }
@@ -148,7 +118,6 @@ namespace UnityEngine
             foreach (var g in Engine.SceneObjects()) if (g.activeInHierarchy && g.CompareTag(tag)) return g;
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             var list = new List<GameObject>();

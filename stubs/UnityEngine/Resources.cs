@@ -36,11 +36,7 @@ namespace UnityEngine
         internal static Object Blank(Type type, string name)
         {
             Object asset;
-            if (type == typeof(Sprite))
-            {
-                var tex = new Texture2D(4, 4) { name = name };
-                asset = new Sprite { texture = tex, rect = new Rect(0, 0, 4, 4) };
-            }
+            if (type == typeof(Sprite)) asset = new Sprite();
             else if (type == typeof(Texture2D) || type == typeof(Texture)) asset = new Texture2D(4, 4);
             else if (type == typeof(Material)) asset = new Material();
             else if (type.IsAbstract || type.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null) return null;

@@ -7,7 +7,6 @@ namespace UnityEngine.SceneManagement
     {
         internal string sceneName;
         public string name { get { return sceneName; } }
-        public bool IsValid() { return !string.IsNullOrEmpty(sceneName); }
     }
 
     public static class SceneManager

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum Space { World = 0, Self = 1 }
-
     public class Transform : Component, IEnumerable
     {
         internal Transform parentTr;
@@ -40,17 +38,9 @@ namespace UnityEngine
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale { get { return parentTr == null ? localScl : Vector3.Scale(parentTr.lossyScale, localScl); } }
 
-        public Vector3 up { get { return rotation * Vector3.up; } set { rotation = FromToRotation(Vector3.up, value); } }
-        public Vector3 right { get { return rotation * Vector3.right; } set { rotation = FromToRotation(Vector3.right, value); } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-
-        static Quaternion FromToRotation(Vector3 from, Vector3 to)
-        {
-            Vector3 axis = Vector3.Cross(from, to);
-            float angle = Vector3.Angle(from, to);
-            if (axis.sqrMagnitude < 1e-10f) axis = Math.Abs(from.x) < 0.9f ? Vector3.Cross(from, Vector3.right) : Vector3.Cross(from, Vector3.up);
-            return Quaternion.AngleAxis(angle, axis);
-        }
+        public Vector3 up { get { return rotation * Vector3.up; } }
+        public Vector3 right { get { return rotation * Vector3.right; } }
+        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         static Vector3 Div(Vector3 v, Vector3 s)
         {
@@ -62,31 +52,15 @@ namespace UnityEngine
             Vector3 q = localPos + localRot * Vector3.Scale(localScl, p);
             return parentTr == null ? q : parentTr.TransformPoint(q);
         }
-        public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
         public Vector3 InverseTransformPoint(Vector3 p)
         {
             Vector3 q = parentTr == null ? p : parentTr.InverseTransformPoint(p);
             return Div(Quaternion.Inverse(localRot) * (q - localPos), localScl);
         }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-        public Vector3 TransformVector(Vector3 v) { return rotation * Vector3.Scale(lossyScale, v); }
 
-        public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self); }
-        public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
-        public void Rotate(Vector3 eulerAngles, Space relativeTo)
-        {
-            Quaternion q = Quaternion.Euler(eulerAngles);
-            if (relativeTo == Space.Self) localRot = localRot * q;
-            else rotation = q * rotation;
-        }
-        public void Rotate(Vector3 axis, float angle) { localRot = localRot * Quaternion.AngleAxis(angle, axis); }
-        public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-        public void Translate(Vector3 translation, Space relativeTo)
-        {
-            position = position + (relativeTo == Space.Self ? TransformDirection(translation) : translation);
-        }
+        public void Rotate(float xAngle, float yAngle, float zAngle) { localRot = localRot * Quaternion.Euler(xAngle, yAngle, zAngle); }
+        public void Translate(Vector3 translation) { position = position + TransformDirection(translation); }
         public void LookAt(Transform target) { if (target != null) LookAt(target.position, Vector3.up); }
         public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
         public void LookAt(Vector3 worldPosition, Vector3 worldUp)
@@ -140,28 +114,14 @@ namespace UnityEngine
             return t;
         }
         public Transform FindChild(string name) { return Find(name); }
-        public bool IsChildOf(Transform parent)
-        {
-            for (var t = this; t != null; t = t.parentTr) if (t == parent) return true;
-            return false;
-        }
         public void DetachChildren() { foreach (var c in LiveChildren()) c.SetParent(null, true); }
-        public int GetSiblingIndex() { return parentTr == null ? 0 : parentTr.LiveChildren().IndexOf(this); }
-        public void SetSiblingIndex(int index)
-        {
-            if (parentTr == null) return;
-            var l = parentTr.children; l.Remove(this);
-            l.Insert(Math.Max(0, Math.Min(index, l.Count)), this);
-        }
         public void SetAsLastSibling() { if (parentTr != null) { parentTr.children.Remove(this); parentTr.children.Add(this); } }
-        public void SetAsFirstSibling() { if (parentTr != null) { parentTr.children.Remove(this); parentTr.children.Insert(0, this); } }
         public IEnumerator GetEnumerator() { return LiveChildren().GetEnumerator(); }
     }
 
     public sealed class RectTransform : Transform
     {
         public enum Edge { Left = 0, Right = 1, Top = 2, Bottom = 3 }
-        public enum Axis { Horizontal = 0, Vertical = 1 }
 
         Vector2 anchoredPos = Vector2.zero;
         public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
@@ -183,11 +143,6 @@ namespace UnityEngine
                 Vector2 d = value - anchoredPos; anchoredPos = value;
                 localPosition = localPosition + new Vector3(d.x, d.y, 0);
             }
-        }
-        public Vector3 anchoredPosition3D
-        {
-            get { return new Vector3(anchoredPos.x, anchoredPos.y, localPosition.z); }
-            set { anchoredPosition = value; localPosition = new Vector3(localPosition.x, localPosition.y, value.z); }
         }
         public Vector2 offsetMin
         {
@@ -235,11 +190,6 @@ namespace UnityEngine
             var ap = anchoredPosition;
             ap[axis] = end ? -inset - size * (1f - pivot[axis]) : inset + size * pivot[axis];
             anchoredPosition = ap;
-        }
-        public void SetSizeWithCurrentAnchors(Axis axis, float size)
-        {
-            int i = (int)axis;
-            var sd = sizeDelta; sd[i] = size - ParentSize()[i] * (anchorMax[i] - anchorMin[i]); sizeDelta = sd;
         }
     }
 

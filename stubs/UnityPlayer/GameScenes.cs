@@ -293,6 +293,8 @@ public static class GameScenes
     {
         var root = Overlay("TuningUI");
         var vc = Add<TuningMenu>("TuningMenu", root);
+        vc.drivetrainSlider = TuningSlider("DrivetrainSlider", root);
+        vc.suspensionSlider = TuningSlider("SuspensionSlider", root);
         vc.drivetrainSliderRangeMask = Ui("DrivetrainRangeMask", root);
         vc.suspensionSliderRangeMask = Ui("SuspensionRangeMask", root);
         vc.drivetrainSliderRangeFill = Ui("DrivetrainRangeFill", vc.drivetrainSliderRangeMask.transform);
@@ -302,15 +304,25 @@ public static class GameScenes
         vc.vehicleSlot = Ui("VehicleSlot", root);
     }
 
-    // Slider tick marks, one per tuning step from -5 to 5, spread evenly across the slider.
+    // A tuning slider: the steps -5 to 5.
+    static Slider TuningSlider(string name, Transform parent)
+    {
+        var slider = Add<Slider>(name, parent);
+        slider.minValue = -5;
+        slider.maxValue = 5;
+        return slider;
+    }
+
+    // Slider dividers, one between each two of the 11 steps: TuningMenu masks the range from the
+    // divider below the vehicle's minimum to the one above its maximum.
     static GameObject[] Dividers(string name, Transform parent)
     {
-        var dividers = new GameObject[11];
+        var dividers = new GameObject[10];
         for (int i = 0; i < dividers.Length; i++)
         {
             dividers[i] = Ui(name + i, parent);
             var rect = dividers[i].GetComponent<RectTransform>();
-            float x = i / (float)(dividers.Length - 1);
+            float x = (i + 0.5f) / dividers.Length;
             rect.anchorMin = new Vector2(x, 0);
             rect.anchorMax = new Vector2(x, 1);
         }
@@ -533,7 +545,8 @@ public static class GameScenes
         Engine.AddPrefab("GUI/PlayerRaceResultCell", () =>
         {
             var go = Ui("PlayerRaceResultCell", null, typeof(PlayerRaceResultCell));
-            go.GetComponent<PlayerRaceResultCell>().positionColors = new[] { Color.yellow, Color.gray, Color.red, Color.white };
+            // Indexed by the 1-based position, clamped to 4; index 0 is not used.
+            go.GetComponent<PlayerRaceResultCell>().positionColors = new[] { Color.white, Color.yellow, Color.gray, new Color(0.8f, 0.5f, 0.2f), Color.white };
             return go;
         });
         Engine.AddPrefab("GUI/RivalTag", () =>

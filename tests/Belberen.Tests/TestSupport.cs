@@ -26,11 +26,13 @@ public class GameCollection
 
 /// <summary>
 /// Each game test starts from an emptied data folder and PlayerPrefs, an engine with no objects,
-/// and the start's own scene table.
+/// the start's own scene table and a fresh server stand-in on a free loopback port.
 /// </summary>
 [Collection ("game")]
-public abstract class GameTest
+public abstract class GameTest : IDisposable
 {
+	protected readonly GameServer.GameServerHost Server;
+
 	protected GameTest ()
 	{
 		if (Directory.Exists (TestData.Folder)) {
@@ -39,6 +41,13 @@ public abstract class GameTest
 		Directory.CreateDirectory (TestData.Folder);
 		UnityEngine.Engine.Reset ();
 		GameScenes.Register ();
+		Server = GameServer.GameServerHost.Start ();
+		ProjectConfig.apiEndPoint = Server.Endpoint;
+	}
+
+	public void Dispose ()
+	{
+		Server.Dispose ();
 	}
 
 	/// <summary>Runs frames until the condition holds, giving the server's answers time to arrive.</summary>
