@@ -68,6 +68,7 @@ public class GameEndViewController : MonoBehaviour {
 
 			// If we didnt play (quit), only update UI.
 			if (gameResult.Replay.Length == RaceController.raceEndQuitTime) {
+				responseRace = responseObject;
 				UpdateUI(responseObject);
 			} else {
 				// The result arrives through ApiRequestCallback(Race) or one of the

@@ -527,15 +527,7 @@ public class RaceController : MonoBehaviour {
 			Time.timeScale = 1;
 		}
  
-		if(notificationHandler != null)
-		{
-			notificationHandler.Resume();
-		}
- 
-		if(localRequestHandler != null)
-		{
-			localRequestHandler.Resume();
-		}
+		ResumeHeldRequests();
 		EventHandler.SharedEventHandler().RaceFinish (currentRace.Racetype,replayRaceLength);
 		switch(currentRace.Racetype)
 		{
@@ -554,6 +546,18 @@ public class RaceController : MonoBehaviour {
 		default:
 			Debug.Log("Unknown race type");
 			break;
+		}
+	}
+ 
+	private void ResumeHeldRequests() {
+		if(notificationHandler != null)
+		{
+			notificationHandler.Resume();
+		}
+ 
+		if(localRequestHandler != null)
+		{
+			localRequestHandler.Resume();
 		}
 	}
  
@@ -602,6 +606,7 @@ public class RaceController : MonoBehaviour {
 		{
 			Time.timeScale = 1;
 		}
+		ResumeHeldRequests();
 		SceneManager.LoadSceneAsync("RaceEndScene");
 	}
 	
@@ -611,6 +616,7 @@ public class RaceController : MonoBehaviour {
 		{
 			Time.timeScale = 1;
 		}
+		ResumeHeldRequests();
 		var isPopupShowing = true;
 		NavigationController.SharedController().PopScene(isPopupShowing);
 	}

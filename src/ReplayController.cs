@@ -179,7 +179,8 @@ public class ReplayController : MonoBehaviour
 	void PopScene() 
 	{
 		Debug.Log("Replay Over, Back to play menu");
-		NavigationController.SharedController().PopScene();
+		enabled = false;
+		NavigationController.SharedController().PopScene(true);
 	}
 	
 	void AddUserTagWithUser(GameObject ghostPrefab, Player aPlayer) 

@@ -363,10 +363,11 @@ namespace GameServer
             return ToPlayer(p, true);
         }
 
-        public bool acceptNotification(string userId, string udid, string token)
+        // TTNotificationHandler.ReceivedToken sends the device token, then its type ("gcm", "udid" ...).
+        public bool acceptNotification(string userId, string token, string tokenType)
         {
             Get(userId);
-            if (string.IsNullOrEmpty(token)) throw new BadRequestException();
+            if (string.IsNullOrEmpty(token) || string.IsNullOrEmpty(tokenType)) throw new BadRequestException();
             notificationTokens[token] = userId;
             stoppedTokens.Remove(token);
             return true;

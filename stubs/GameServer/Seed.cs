@@ -98,12 +98,12 @@ namespace GameServer
             {
                 TitleText = title,
                 BodyText = body,
-                Responses = responses.Select(r => new MessageResponse { ResponseText = r.text, Action = r.action, External = r.external }).ToList(),
+                Responses = responses.Select(r => new MessageResponse { State = r.state ?? "active", ResponseText = r.text, Action = r.action, External = r.external }).ToList(),
             };
         }
     }
 
-    public sealed class ResponseSeed { public string text, action; public bool external; }
+    public sealed class ResponseSeed { public string state, text, action; public bool external; }
 
     public sealed class TrackSeed
     {

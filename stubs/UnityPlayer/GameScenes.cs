@@ -29,7 +29,7 @@ public static class GameScenes
         Engine.AddScene("IAPStoreScene", IAPStoreScene);
         Engine.AddScene("FriendsScene", FriendsScene);
         Engine.AddScene("ProfileScene", ProfileScene);
-        Engine.AddScene("ReplayMenuScene", () => FullScreen());
+        Engine.AddScene("ReplayMenuScene", ReplayMenuScene);
         Engine.AddScene("CreateChallengeScene", CreateChallengeScene);
         Engine.AddScene("IncomingChallengesScene", IncomingChallengesScene);
         Engine.AddScene("ChallengeScene", ChallengeScene);
@@ -398,6 +398,17 @@ public static class GameScenes
         vc.listPopulator = scores;
         vc.globalButton = Ui("GlobalTab", tabs.transform, typeof(Image), typeof(Button)).GetComponent<Button>();
         vc.friendsButton = Ui("FriendsTab", tabs.transform, typeof(Image), typeof(Button)).GetComponent<Button>();
+    }
+
+    // The history's chosen race (the entry's data) and a button that plays it back on its track.
+    static void ReplayMenuScene()
+    {
+        var play = Labelled("PlayReplayButton", FullScreen());
+        play.onClick.AddListener(() =>
+        {
+            var nav = NavigationController.SharedController();
+            nav.PlayReplay((Jalrivik.Belberen.Gameplay.Race)nav.TopEntry().data);
+        });
     }
 
     static void CreateChallengeScene()
