@@ -86,6 +86,7 @@ public class LevelUpViewController : MonoBehaviour, InotificationViewController 
         if (buttons[0].GetField("action").str == "dismiss") {
             this.DismissNotification();
         } else {
+            this.DismissNotification();
             SceneManager.LoadSceneAsync(buttons[0].GetField("action").str);
         }
     }

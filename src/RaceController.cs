@@ -527,7 +527,15 @@ public class RaceController : MonoBehaviour {
 			Time.timeScale = 1;
 		}
  
-		ResumeHeldRequests();
+		if(notificationHandler != null)
+		{
+			notificationHandler.Resume();
+		}
+ 
+		if(localRequestHandler != null)
+		{
+			localRequestHandler.Resume();
+		}
 		EventHandler.SharedEventHandler().RaceFinish (currentRace.Racetype,replayRaceLength);
 		switch(currentRace.Racetype)
 		{
@@ -546,18 +554,6 @@ public class RaceController : MonoBehaviour {
 		default:
 			Debug.Log("Unknown race type");
 			break;
-		}
-	}
- 
-	private void ResumeHeldRequests() {
-		if(notificationHandler != null)
-		{
-			notificationHandler.Resume();
-		}
- 
-		if(localRequestHandler != null)
-		{
-			localRequestHandler.Resume();
 		}
 	}
  
@@ -606,7 +602,9 @@ public class RaceController : MonoBehaviour {
 		{
 			Time.timeScale = 1;
 		}
-		ResumeHeldRequests();
+		// A quit ends the race too, so what was held during it is let go here as well.
+		if(notificationHandler != null) notificationHandler.Resume();
+		if(localRequestHandler != null) localRequestHandler.Resume();
 		SceneManager.LoadSceneAsync("RaceEndScene");
 	}
 	
@@ -616,7 +614,8 @@ public class RaceController : MonoBehaviour {
 		{
 			Time.timeScale = 1;
 		}
-		ResumeHeldRequests();
+		if(notificationHandler != null) notificationHandler.Resume();
+		if(localRequestHandler != null) localRequestHandler.Resume();
 		var isPopupShowing = true;
 		NavigationController.SharedController().PopScene(isPopupShowing);
 	}

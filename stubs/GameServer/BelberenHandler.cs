@@ -556,6 +556,7 @@ namespace GameServer
                 SocialConnections = self ? ConnectionsOf(p) : new SocialConnections { Connections = new List<PlayerConnection>() },
             };
             if (self) player.Email = p.Email;
+            if (self) player.Zid = "zid-" + p.Id; // the account's network ID, which GameData keeps in PlayerPrefs
             string vehicleId;
             if (p.Equipped.TryGetValue(ItemClass.VEHICLE, out vehicleId))
             {
