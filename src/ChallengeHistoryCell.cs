@@ -163,7 +163,7 @@ public class ChallengeHistoryCell : MonoBehaviour
 
         raceTimes.Sort();
 
-        return raceTimes.IndexOf(playerRaceTime);
+        return raceTimes.IndexOf(playerRaceTime) + 1;
     }
 
 

@@ -836,27 +836,26 @@ public class EventHandler : IEventHandler {
 
     public void RaceStart(RaceType raceType)
     {
-        GA_Design.NewEvent("RaceStart:" + RaceTypeString(raceType));
+        GA_Design.NewEvent("RaceStart" + RaceTypeString(raceType));
     }
 
     public void RaceFinish(RaceType raceType, float raceTime)
     {
-        GA_Design.NewEvent("RaceFinish:" + RaceTypeString(raceType), raceTime);
+        GA_Design.NewEvent("RaceFinish" + RaceTypeString(raceType), raceTime);
     }
 
     public void RaceCompleteAward(RaceType raceType, float softCurrency, float hardCurrency)
     {
-        // Each positive amount becomes its own source event. The item ID is the RaceTypeString
-        // result, so a challenge race is filed under ":ChallengeRaceType", including the leading
-        // colon.
+        // Each positive amount becomes its own source event. The item ID is the race type's name
+        // without its leading colon (an item ID may not hold one), e.g. "ChallengeRaceType".
         if (softCurrency > 0f)
         {
-            GA_Resource.NewEvent(GA_Resource.GAResourceFlowType.GAResourceFlowTypeSource, "Gold", softCurrency, "RaceComplete", RaceTypeString(raceType));     
+            GA_Resource.NewEvent(GA_Resource.GAResourceFlowType.GAResourceFlowTypeSource, "Gold", softCurrency, "RaceComplete", RaceTypeString(raceType).TrimStart(':'));     
         }
 
         if (hardCurrency > 0f)
         {
-            GA_Resource.NewEvent(GA_Resource.GAResourceFlowType.GAResourceFlowTypeSource, "Diamonds", hardCurrency, "RaceComplete", RaceTypeString(raceType));       
+            GA_Resource.NewEvent(GA_Resource.GAResourceFlowType.GAResourceFlowTypeSource, "Diamonds", hardCurrency, "RaceComplete", RaceTypeString(raceType).TrimStart(':'));       
         }
     }
 
@@ -901,8 +900,7 @@ public class EventHandler : IEventHandler {
     private string RaceTypeString(RaceType raceType)
     {
         // Every result starts with a colon so callers can append it straight to a bare name,
-        // turning "UserPausedRace" into "UserPausedRace:ChallengeRaceType". Callers whose prefix
-        // already ends in a colon, such as RaceStart, produce "RaceStart::ChallengeRaceType".
+        // turning "UserPausedRace" into "UserPausedRace:ChallengeRaceType".
         switch (raceType)
         {
             case RaceType.CHALLENGE_RACE_TYPE:

@@ -102,7 +102,7 @@ public class TTNotificationHandler : MonoBehaviour
         string[] stringData = null;
         if (deviceTokendata.Contains(","))
         {
-            stringData = deviceTokendata.Split(',');
+            stringData = deviceTokendata.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             if (stringData.Length == 2)
             {

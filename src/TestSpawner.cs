@@ -15,14 +15,13 @@ public class TestSpawner : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The tuning is only stored on a local Vehicle that the build call never uses; the build works
-	/// from the local player alone.
+	/// Sets the tuning on the local player's vehicle, which the build uses.
 	/// </summary>
 	public void SpawnVehicleWithTuning(VehicleTuning aTuning)
 	{
 		if (builder != null)
 		{
-			Vehicle toBuild = new Vehicle();
+			Vehicle toBuild = GameData.SharedData().localPlayer.Vehicle;
 			toBuild.Customization.Tuning = aTuning;
 			builder.BuildVehicleAtPosition(GameData.SharedData().localPlayer, transform.position);
 		}

@@ -118,10 +118,11 @@ public class TuningTestHandler : MonoBehaviour
 
 		VehicleTuning tuning = new VehicleTuning
 		{
-			GearModifier = currentGearModifier, SuspensionModifier = currentSuspensionModifier
+			GearModifier = gearModifiers[currentGearModifier], SuspensionModifier = suspensionModifiers[currentSuspensionModifier]
 		};
 
 		VehicleBuilder builder = ScriptableObject.CreateInstance<VehicleBuilder>();
+		GameData.SharedData().localPlayer.Vehicle.Customization.Tuning = tuning;
 
 		foreach(GameObject spawner in spawners)
 			builder.BuildVehicleAtPosition(GameData.SharedData().localPlayer, spawner.transform.position);
@@ -186,14 +187,14 @@ public class TuningTestHandler : MonoBehaviour
 
 		VehicleTuning tuning = new VehicleTuning
 		{
-			GearModifier = currentGearModifier, SuspensionModifier = currentSuspensionModifier
+			GearModifier = gearModifiers[currentGearModifier], SuspensionModifier = suspensionModifiers[currentSuspensionModifier]
 		};
 
 		VehicleBuilder builder = ScriptableObject.CreateInstance<VehicleBuilder>();
 
 		foreach(GameObject spawner in spawners)
 		{
-			Vehicle v = new Vehicle();
+			Vehicle v = GameData.SharedData().localPlayer.Vehicle;
 			v.Customization.Tuning = tuning;
 
 			builder.BuildVehicleAtPosition(GameData.SharedData().localPlayer, spawner.transform.position);
@@ -213,13 +214,16 @@ public class TuningTestHandler : MonoBehaviour
 
 		csv += "Gear modifier,Suspension modifier,Tyre\n";
 
-		// Each set writes its track times with no line break between sets, one run per track.
+		// One row per set: its track times, one run per track, then its modifiers.
 		foreach(TestDataSet set in tests)
+		{
 			for(int i = 0; i<testCount; i++)
 			{
 				csv += set.testTracks[i].testRuns[0].seconds;
 				csv += ",";
 			}
+			csv += set.gearModifier + "," + set.suspensionModifier + ",\n";
+		}
 
 		// Overwrites any earlier result file in the persistent data folder.
 		System.IO.File.WriteAllText(Application.persistentDataPath + "/TuningTest.csv", csv);

@@ -89,7 +89,7 @@ namespace UnityEngine.Purchasing
 
         public static StandardPurchasingModule Instance() { return instance; }
 
-        // Test-only: the next InitiatePurchase completes (ProcessPurchase) instead of failing UserCancelled.
+        // Test-only: the next InitiatePurchase completes (ProcessPurchase) instead of failing unpaid.
         public static void TestCompleteNextPurchase() { lock (confirmed) completeNext = true; }
 
         // Products passed to ConfirmPendingPurchase, oldest first (a copy).
@@ -133,7 +133,7 @@ namespace UnityEngine.Purchasing
 
         class ExtensionProvider : IExtensionProvider { }
 
-        // Answers a purchase at once: OnPurchaseFailed(UserCancelled), unless a test armed TestCompleteNextPurchase.
+        // Answers a purchase at once: OnPurchaseFailed(PaymentDeclined): unpaid, unless a test armed TestCompleteNextPurchase.
         class StoreController : IStoreController
         {
             readonly IStoreListener listener;
@@ -147,8 +147,8 @@ namespace UnityEngine.Purchasing
                 if (product == null) { Debug.LogWarning("Purchasing: unknown product"); return; }
                 if (!StandardPurchasingModule.TakeCompleteNext())
                 {
-                    Debug.Log("Purchasing: " + product.definition.id + " not paid: UserCancelled");
-                    listener.OnPurchaseFailed(product, PurchaseFailureReason.UserCancelled);
+                    Debug.Log("Purchasing: " + product.definition.id + " not paid: PaymentDeclined");
+                    listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
                     return;
                 }
                 int n = StandardPurchasingModule.NextTransaction();

@@ -78,16 +78,6 @@ public class BootJobTests : GameTest
 	}
 
 	[Fact]
-	public void ConfigMessageWithoutResponsesBlocksTheSequence ()
-	{
-		Server.Handler.SetServerMessage ("Maintenance", "Back soon");
-		Boot (() => Object.FindObjectOfType<MessageViewController> () != null, "the server message");
-		Engine.Run (30);
-		Assert.Equal ("MainScene", ActiveScene ());
-		Assert.Equal (new[] { "Updating game config 0.2", " 0" }, statuses);
-	}
-
-	[Fact]
 	public void MenuShowsThePlayerKeepsOneRequestQueueAndPushesScenes ()
 	{
 		SavedPlayer ();

@@ -40,6 +40,11 @@ public abstract class GameTest : IDisposable
 		}
 		Directory.CreateDirectory (TestData.Folder);
 		UnityEngine.Engine.Reset ();
+		// The purchaser keeps its store in statics, one per process in the game; each test starts a new one.
+		foreach (System.Reflection.FieldInfo f in typeof(Purchaser).GetFields (System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)) {
+			f.SetValue (null, null);
+		}
+		UnityEngine.Purchasing.StandardPurchasingModule.TestReset ();
 		GameScenes.Register ();
 		Server = GameServer.GameServerHost.Start ();
 		ProjectConfig.apiEndPoint = Server.Endpoint;
