@@ -107,8 +107,8 @@ public class BraggingViewController : MonoBehaviour {
 		GameObject.Find ("GameEndViewController").GetComponent<GameEndViewController> ().ModalViewDismissed ();
 
 		foreach (GameObject car in GameObject.FindGameObjectsWithTag("CarBody") ) {
-			// Each CarBody's parent is destroyed, so the whole spawned car is removed.
-			Destroy (car.transform.parent.gameObject);
+			// Both the car and its body carry the tag; the car at their root is destroyed whole.
+			Destroy (car.transform.root.gameObject);
 		}
 
 		Destroy(this.gameObject);

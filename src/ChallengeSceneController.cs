@@ -38,7 +38,7 @@ public class ChallengeSceneController : MonoBehaviour {
 
     public void OnBackButtonPress()
     {
-        bool animate = false;
+        bool animate = true;
         NavigationController.SharedController().PopScene(animate);
     }
 

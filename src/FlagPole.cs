@@ -12,7 +12,7 @@ public class FlagPole : MonoBehaviour
 	public LineRenderer lineRenderer;
 	public int positions = 0;
 	
-	void Start()
+	void Awake()
 	{
         // Drawn on the player car layer. ConvertToghost moves it to the rival layer, one sort
         // order lower.

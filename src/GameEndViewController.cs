@@ -76,8 +76,8 @@ public class GameEndViewController : MonoBehaviour {
 				apiClient.SubmitReplay(aPlayerId, responseObject.Id, gameResult.Replay, this);
 			}
 
-            // Only changes the status text after 3 seconds; it is not cancelled, so it can fire
-            // after the result has already been shown.
+            // Only changes the status text after 3 seconds; an error cancels it, and a result hides
+            // the label.
             Invoke ("UpdatePleaseWaitText", 3);
         } else {
             ShowError ("Could not send gameplay, please try again later");
@@ -348,6 +348,7 @@ public class GameEndViewController : MonoBehaviour {
     }
 
 	private void HandleServerError (string aMethod, Exception ex, string aMessage) /* private */ {
+		CancelInvoke ("UpdatePleaseWaitText");
 		ShowError (aMessage);
 		Debug.LogError (aMethod + " raised exception: " + ex.Message);
 	}

@@ -215,9 +215,9 @@ public class IncomingChallengesViewController : MonoBehaviour {
 
         // The accepted race is removed from the pending list so it does not show again on return
         // from the race.
-        if (GameData.SharedData().pendingChallenges.Contains(aRace))
+        if (GameData.SharedData().pendingChallenges.Exists(r => r.Id == aRace.Id))
         {
-            GameData.SharedData().pendingChallenges.Remove(aRace);
+            GameData.SharedData().pendingChallenges.RemoveAll(r => r.Id == aRace.Id);
         }
 
 		// Request that Race scene is loaded.

@@ -152,11 +152,13 @@ public class LevelUpViewController : MonoBehaviour, InotificationViewController 
     }
 
     public void ShowUnlockedItemsForPlayer( Player aPlayer, LevelUpTypes levelUpType) {
+        // The notification names the level or tier reached; the player read at Awake may be from
+        // before or after the race's update.
         if (levelUpType ==  LevelUpTypes.LevelUpTypeLevel) {
-            apiClient.getItemsUnlockedAtLevel(aPlayer.Stats.Level + 1, aPlayer.Id, this);
+            apiClient.getItemsUnlockedAtLevel(int.Parse(levelString), aPlayer.Id, this);
         }
         if (levelUpType == LevelUpTypes.LevelUpTypeScore) {
-            apiClient.getItemsUnlockedAtScore(aPlayer.Stats.ScoreTier, aPlayer.Id, this);
+            apiClient.getItemsUnlockedAtScore(int.Parse(levelString), aPlayer.Id, this);
         }
     }
 

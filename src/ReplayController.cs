@@ -180,6 +180,7 @@ public class ReplayController : MonoBehaviour
 	{
 		Debug.Log("Replay Over, Back to play menu");
 		enabled = false;
+		Time.timeScale = 1.0f;
 		NavigationController.SharedController().PopScene(true);
 	}
 	

@@ -59,9 +59,10 @@ namespace GameServer
             lock (Sync) { PlayerState p = Get(playerId); p.Soft = soft; p.Hard = hard; }
         }
 
-        public void SetProgress(string playerId, int level, int score)
+        // reputation: points already earned towards the next level.
+        public void SetProgress(string playerId, int level, int score, int reputation = 0)
         {
-            lock (Sync) { PlayerState p = Get(playerId); p.Reputation = Math.Max(0, level - 1) * Seed.rules.reputationPerLevel; p.Score = score; }
+            lock (Sync) { PlayerState p = Get(playerId); p.Reputation = Math.Max(0, level - 1) * Seed.rules.reputationPerLevel + reputation; p.Score = score; }
         }
 
         public void SetServerMessage(string title, string body, params string[] responses)

@@ -283,17 +283,23 @@ namespace UnityEngine
             else if (!b.enabled) Disable(b);
         }
 
+        // Repeats until no component is left unstarted, so objects made in a Start start before this frame's Update.
         static void RunStarts()
         {
-            foreach (var g in objects.ToArray())
+            for (bool again = true; again; )
             {
-                if (!g.activeInHierarchy) continue;
-                foreach (var c in g.Live())
-                    if (c is Behaviour b && b.awoken && !b.started && b.enabled && g.activeInHierarchy)
-                    {
-                        b.started = true;
-                        Call(b, "Start", null, false);
-                    }
+                again = false;
+                foreach (var g in objects.ToArray())
+                {
+                    if (!g.activeInHierarchy) continue;
+                    foreach (var c in g.Live())
+                        if (c is Behaviour b && b.awoken && !b.started && b.enabled && g.activeInHierarchy)
+                        {
+                            b.started = true;
+                            again = true;
+                            Call(b, "Start", null, false);
+                        }
+                }
             }
         }
 

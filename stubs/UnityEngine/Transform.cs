@@ -21,7 +21,10 @@ namespace UnityEngine
         }
 
         public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
-        public Quaternion localRotation { get { return localRot; } set { localRot = value; } }
+        public Quaternion localRotation { get { return localRot; } set { localRot = Valid(value); } }
+
+        // A zero quaternion (a default-initialised one) is no rotation: it is taken as identity.
+        static Quaternion Valid(Quaternion q) { return q.x == 0f && q.y == 0f && q.z == 0f && q.w == 0f ? Quaternion.identity : q; }
         public Vector3 localScale { get { return localScl; } set { localScl = value; } }
         public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
 
@@ -33,7 +36,7 @@ namespace UnityEngine
         public Quaternion rotation
         {
             get { return parentTr == null ? localRot : parentTr.rotation * localRot; }
-            set { localRot = parentTr == null ? value : Quaternion.Inverse(parentTr.rotation) * value; }
+            set { value = Valid(value); localRot = parentTr == null ? value : Quaternion.Inverse(parentTr.rotation) * value; }
         }
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale { get { return parentTr == null ? localScl : Vector3.Scale(parentTr.lossyScale, localScl); } }

@@ -8,7 +8,7 @@ using Jalrivik.Belberen.Item;
 public static class GameScenes
 {
     /// <summary>Track scenes (Track.ScenePath values) the game can race on; each has a "...BraggingScene" twin.</summary>
-    public static readonly string[] Tracks = { "LofotenTutorialTrack", "JunkyardTrack" };
+    static readonly string[] Tracks = { "LofotenTutorialTrack", "JunkyardTrack" };
 
     public static void Register()
     {
@@ -458,7 +458,7 @@ public static class GameScenes
 
     // ---- racing ----
 
-    // What the race code needs of a track: the level root, spawn point, finish trigger, camera and
+    // What the race code needs of a track: the level root, spawn point, checkpoint, finish trigger, camera and
     // the TrackController at the start (the player spawns at its position).
     static void TrackScene(bool tutorial)
     {
@@ -471,6 +471,11 @@ public static class GameScenes
         finish.tag = "Finish";
         finish.GetComponent<BoxCollider2D>().isTrigger = true;
         finish.transform.position = new Vector3(300f, 0f, 0f);
+        // Halfway, a checkpoint where a stuck car respawns.
+        var checkpoint = Go("Checkpoint", level, typeof(BoxCollider2D));
+        checkpoint.tag = "Respawn";
+        checkpoint.GetComponent<BoxCollider2D>().isTrigger = true;
+        checkpoint.transform.position = new Vector3(150f, 0f, 0f);
         if (tutorial)
             for (int i = 0; i < 2; i++)
             {
