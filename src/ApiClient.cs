@@ -269,7 +269,6 @@ public class ApiClient
 		}
 		ApiClientDispatcher dispatcher = _dispatcher;
 		string endpoint = new GameConfig ().GetApiEndpoint ();
-		dispatcher.Started ();
 		Task.Run (() => {
 			ZEDTHttpClient transport = null;
 			try {
@@ -323,19 +322,10 @@ public class ApiClient
 public class ApiClientDispatcher : MonoBehaviour
 {
 	private ConcurrentQueue<Action> _outcomes = new ConcurrentQueue<Action> ();
-	private int _inFlight;
-
-	public bool Busy { get { return _inFlight > 0 || !_outcomes.IsEmpty; } }
-
-	public void Started ()
-	{
-		System.Threading.Interlocked.Increment (ref _inFlight);
-	}
 
 	public void Enqueue (Action outcome)
 	{
 		_outcomes.Enqueue (outcome);
-		System.Threading.Interlocked.Decrement (ref _inFlight);
 	}
 
 	void Update ()
