@@ -3376,7 +3376,7 @@ namespace Jalrivik.Belberen {
       private Jalrivik.Api.InternalErrorException _ex2;
       private Jalrivik.Api.BadRequestException _ex3;
       private Jalrivik.Api.NotFoundException _ex4;
-      private Jalrivik.Api.PermissionDeniedException _ex5;
+      private InsufficientFundsException _ex5;
       public Isset __isset;
       [global::System.Serializable]
       public struct Isset {
@@ -3434,7 +3434,7 @@ namespace Jalrivik.Belberen {
           this._ex4 = value;
         }
       }
-      public Jalrivik.Api.PermissionDeniedException Ex5 {
+      public InsufficientFundsException Ex5 {
         get {
           return _ex5;
         }
@@ -3498,7 +3498,7 @@ namespace Jalrivik.Belberen {
                 break;
               case 5:
                 if (field.Type == global::Thrift.Protocol.TType.Struct) {
-                  Ex5 = new Jalrivik.Api.PermissionDeniedException();
+                  Ex5 = new InsufficientFundsException();
                   Ex5.Read(iprot);
                 } else { 
                   global::Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);

@@ -658,7 +658,7 @@ namespace Jalrivik.Belberen {
           {
             result.Ex4 = ex4;
           }
-          catch (Jalrivik.Api.PermissionDeniedException ex5)
+          catch (InsufficientFundsException ex5)
           {
             result.Ex5 = ex5;
           }
