@@ -39,9 +39,7 @@ namespace UnityEngine
         public static void Quit() { Engine.QuitRequested = true; }
 
         public static string loadedLevelName { get { return SceneManager.activeScene; } }
-        public static void LoadLevel(string name) { Engine.RequestLoad(name, false, false); }
         public static AsyncOperation LoadLevelAsync(string name) { return Engine.RequestLoad(name, false, true); }
-        public static void LoadLevelAdditive(string name) { Engine.RequestLoad(name, true, false); }
         public static AsyncOperation LoadLevelAdditiveAsync(string name) { return Engine.RequestLoad(name, true, true); }
     }
 

@@ -39,7 +39,7 @@ namespace UnityEngine
             public MonoBehaviour owner; public Coroutine handle; public readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
             public int resumeFrame; public float resumeTime; public object waitOn;
         }
-        class InvokeEntry { public MonoBehaviour owner; public string name; public float due, repeat; }
+        class InvokeEntry { public MonoBehaviour owner; public string name; public float due; }
 
         // ---- host API ----
         public static void AddScene(string name, Action build) { scenes[name] = build; }
@@ -481,14 +481,14 @@ namespace UnityEngine
         }
 
         // ---- Invoke ----
-        internal static void AddInvoke(MonoBehaviour owner, string name, float time, float repeat)
+        internal static void AddInvoke(MonoBehaviour owner, string name, float time)
         {
             if (FindMessage(owner.GetType(), name) == null)
             {
                 Debug.LogError("Trying to Invoke method: " + owner.GetType().Name + "." + name + " couldn't be called.");
                 return;
             }
-            invokes.Add(new InvokeEntry { owner = owner, name = name, due = Time.time + Math.Max(0f, time), repeat = repeat });
+            invokes.Add(new InvokeEntry { owner = owner, name = name, due = Time.time + Math.Max(0f, time) });
         }
 
         internal static void CancelInvoke(MonoBehaviour owner, string name)
@@ -508,8 +508,7 @@ namespace UnityEngine
                 if (!invokes.Contains(i)) continue;
                 if (i.owner.destroyed) { invokes.Remove(i); continue; }
                 if (Time.time < i.due) continue;
-                if (i.repeat < 0f) invokes.Remove(i);
-                else i.due += Math.Max(i.repeat, FrameTime * 0.5f);
+                invokes.Remove(i);
                 Call(i.owner, i.name, null, false);
             }
         }

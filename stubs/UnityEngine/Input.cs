@@ -13,21 +13,20 @@ namespace UnityEngine
     {
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> toPress = new HashSet<KeyCode>(), toRelease = new HashSet<KeyCode>();
-        static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
 
         internal static void Press(KeyCode key) { toPress.Add(key); toRelease.Remove(key); }
         internal static void Release(KeyCode key) { toRelease.Add(key); toPress.Remove(key); }
         internal static void BeginFrame()
         {
-            down.Clear(); up.Clear();
+            down.Clear();
             foreach (var k in toPress) if (held.Add(k)) down.Add(k);
-            foreach (var k in toRelease) if (held.Remove(k)) up.Add(k);
+            foreach (var k in toRelease) held.Remove(k);
             toPress.Clear(); toRelease.Clear();
         }
-        internal static void Reset() { held.Clear(); toPress.Clear(); toRelease.Clear(); down.Clear(); up.Clear(); }
+        internal static void Reset() { held.Clear(); toPress.Clear(); toRelease.Clear(); down.Clear(); }
 
         public static bool GetKey(KeyCode key) { return held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
     }
 }

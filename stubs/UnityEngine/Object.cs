@@ -21,7 +21,6 @@ namespace UnityEngine
         internal virtual string GetName() { return objName; }
         internal virtual void SetName(string value) { objName = value ?? ""; }
 
-        public int GetInstanceID() { return instanceId; }
 
         internal Object ShallowCopy()
         {

@@ -75,7 +75,6 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue) { return TryGet(key, 'f', out var v) ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue; }
         public static bool HasKey(string key) { lock (gate) return key != null && Values.ContainsKey(key); }
         public static void DeleteKey(string key) { lock (gate) { if (key != null && Values.Remove(key)) Write(); } }
-        public static void DeleteAll() { lock (gate) { Values.Clear(); Write(); } }
         public static void Save() { lock (gate) Write(); }
     }
 }
