@@ -52,7 +52,7 @@ public class LevelUpViewController : MonoBehaviour, InotificationViewController 
             default:
                 break;
         };
-        buttons = aNotification.GetField("alertButtons");
+        SetButtons(aNotification.GetField("alertButtons"));
         levelString = aNotification.GetField("level").str;
         titleLabel.text = aNotification.GetField("body").str;
         SetEngravedLevelText(levelString);

@@ -26,6 +26,10 @@ public class LocalPlayerProfilePanel : MonoBehaviour {
     /// </summary>
 	public GameObject panelDelegate;
 
+	void Start ()
+	{
+		ApplyData (GameData.SharedData ().localPlayer);
+	}
 
     /// <summary>
     /// Populates the UI elements.

@@ -8,7 +8,7 @@ using Jalrivik.Belberen.Gameplay;
 using Jalrivik.Belberen;
 
 /// <summary>
-/// Main menu: keeps the friend request badge and info panel in step with GameData events and sends
+/// Main menu: keeps the friend and challenge request badges and info panel in step with GameData events and sends
 /// button presses to scene navigation.
 /// </summary>
 public class MainMenu : MonoBehaviour
@@ -144,6 +144,13 @@ public class MainMenu : MonoBehaviour
 	}
 
 	void UpdateChallengeRequestBadge(List<Race> challenges) {
+		incomingChallengesCount = challenges.Count;
+		challengeRequestText.text = string.Empty + incomingChallengesCount;
+		challengeRequestBadgeBG.gameObject.SetActive (incomingChallengesCount > 0);
+		challengeRequestText.gameObject.SetActive (incomingChallengesCount > 0);
+		if (NavigationController.SharedController().IsPresentedFromMainScene() && incomingChallengesCount > 1) {
+			FireLocalChallengeNotification (incomingChallengesCount);
+		}
 	}
 
 	private void UpdateFriendRequestData (List<PlayerConnection> friends)

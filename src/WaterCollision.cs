@@ -9,9 +9,9 @@ public class WaterCollision : MonoBehaviour {
     private bool isUnderWater;
 
 	/// <summary>
-	/// OnStart is not a Unity message name, so the overlay is only set by the trigger callbacks.
+	/// Applies the overlay's starting state: hidden until the car body enters.
 	/// </summary>
-	private void OnStart() {
+	private void Start() {
         UpdateOverlayCondition();
 	}
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using Jalrivik.Belberen;
+using Jalrivik.Belberen.Gameplay;
 using Jalrivik.Belberen.Player;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -77,13 +78,33 @@ public class BootJobTests : GameTest
 		}
 	}
 
-	[Fact]
-	public void MenuShowsThePlayerKeepsOneRequestQueueAndPushesScenes ()
+	void ChallengeFrom (Player challenger, Player me)
 	{
-		SavedPlayer ();
+		lock (Server.Handler.Sync) {
+			Server.Handler.submitReplay (challenger.Id, Server.Handler.generateChallenge (challenger.Id, me.Id).Id, new Replay ());
+		}
+	}
+
+	[Fact]
+	public void MenuShowsThePlayerAndPendingChallengesKeepsOneRequestQueueAndPushesScenes ()
+	{
+		Player me = SavedPlayer ();
+		Player bob = Server.Handler.CreateAccount ("bob@example.com", "secret", "Bob");
+		Server.Handler.MakeFriends (bob.Id, me.Id);
+		ChallengeFrom (bob, me);
+		ChallengeFrom (bob, me);
 		Boot (() => ActiveScene () == "MenuScene", "MenuScene");
 		MainMenu menu = Object.FindObjectOfType<MainMenu> ();
 		Assert.NotNull (GameObject.Find ("LocalRequestQueueHandler"));
+		Assert.Equal ("2", menu.challengeRequestText.text);
+		Assert.True (menu.challengeRequestText.gameObject.activeSelf && menu.challengeRequestBadgeBG.gameObject.activeSelf);
+		// More than one challenge greets the player with the challenge popup.
+		RunUntil (() => Object.FindObjectOfType<EventAlertViewController> () != null, "the challenge popup");
+		ChallengeFrom (bob, me);
+		GameData.SharedData ().UpdatePendingChallenges ();
+		RunUntil (() => menu.challengeRequestText.text == "3", "the third challenge on the badge");
+		GameData.SharedData ().UpdatePendingChallenges (new List<Race> ());
+		Assert.False (menu.challengeRequestText.gameObject.activeSelf || menu.challengeRequestBadgeBG.gameObject.activeSelf);
 
 		menu.OnTransitionButton ("GarageScene");
 		RunUntil (() => ActiveScene () == "GarageScene", "GarageScene");

@@ -451,6 +451,8 @@ public class ChallengeJobTests : GameTest
 		water.waterOverlay = Add<SpriteRenderer> ("Overlay", Vector3.zero).gameObject;
 		zone.gameObject.AddComponent<ForceZone> ().zoneForce = Vector2.up;
 		zone.gameObject.AddComponent<CatapultScript> ().catapultForce = Vector2.right;
+		Engine.Frame ();
+		Assert.False (water.waterOverlay.GetComponent<Renderer> ().enabled);
 		Enter (zone, carCollider);
 		Assert.Equal (5f, rigidbody.drag);
 		Assert.Equal (0.2f, rigidbody.gravityScale);

@@ -303,6 +303,7 @@ public class RaceJobTests : GameTest
 		LevelUpViewController levelUp = Object.FindObjectOfType<LevelUpViewController> ();
 		Assert.Equal ("2", levelUp.userLevelLabel.text);
 		Assert.Equal ("You have leveled up! ", levelUp.titleLabel.text);
+		Assert.Equal ("Continue", levelUp.actionButtonLabel.text);
 		Assert.Equal (new[] { "200", "Blue", "Flames", "Mud tyres" }, Object.FindObjectsOfType<UnlockedItemPanelController> ().Select (p => p.itemTitleLabel.text + p.currencyLabel.text).OrderBy (t => t));
 	}
 

@@ -390,10 +390,6 @@ public class ShopJobTests : GameTest
 		result.UpdateData (new PlayerRaceResult { position = 2, finishTime = RaceController.raceEndQuitTime, username = "Ann", player = p });
 		Assert.Equal ("Quit", result.positionText.text);
 
-		var local = Panel<LocalPlayerProfilePanel> ();
-		local.ApplyData (p);
-		Assert.Equal ("No Email added", local.playerEmail.text);
-
 		var profile = Panel<PlayerProfilePanel> ();
 		profile.ApplyData (p);
 		Assert.Equal ("0 races", profile.racesLabel.text);
@@ -403,6 +399,10 @@ public class ShopJobTests : GameTest
 		pre.SetPlayer (p);
 		Assert.Equal ("3", pre.levelLabel.text);
 		Assert.True (pre.vehiclePanel.transform.childCount > 0);
+
+		// The own profile shows the local player; a guest has no email yet.
+		var local = Open<LocalPlayerProfilePanel> ("ProfileScene");
+		Assert.Equal (p.Profile.UserName + " No Email added", local.playerName.text + " " + local.playerEmail.text);
 		Assert.Empty (Engine.Exceptions);
 	}
 
