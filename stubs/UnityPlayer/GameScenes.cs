@@ -545,8 +545,8 @@ public static class GameScenes
             go.GetComponent<MessageView>().dismissButton = Labelled("DismissButton", go.transform);
             return go;
         });
-        Prefab("GUI/Shop/ItemPanel", typeof(ItemPanel));
-        Prefab("GUI/Shop/TyrePanel", typeof(ItemPanel));
+        Engine.AddPrefab("GUI/Shop/ItemPanel", () => ItemCell("ItemPanel"));
+        Engine.AddPrefab("GUI/Shop/TyrePanel", () => ItemCell("TyrePanel"));
         Prefab("GUI/Shop/ConfirmationDialogue", typeof(ConfirmationDialogue));
         Prefab(InAppCellPrefab, typeof(InAppPurchaseProductCellController));
         Prefab(ConversionCellPrefab, typeof(CurrencyConversionProductCellController));
@@ -700,6 +700,14 @@ public static class GameScenes
         return hero;
     }
 
+    // A shop cell; its selection overlay starts hidden.
+    static GameObject ItemCell(string name)
+    {
+        var go = Ui(name, null, typeof(ItemPanel));
+        go.GetComponent<ItemPanel>().selectedOverlay = Off(Ui("SelectedOverlay", go.transform));
+        return go;
+    }
+
     // The vehicle's flag: a pole base joined to the car, a tip holding the flag sprite, and the line drawn between them.
     static GameObject Flag()
     {
@@ -713,6 +721,7 @@ public static class GameScenes
         line.tipTransform = tip.transform;
         line.flagTransform = cloth.transform;
         line.lineRenderer = flag.GetComponent<LineRenderer>();
+        line.positions = 5;
         var vehicleFlag = flag.AddComponent<VehicleFlag>();
         vehicleFlag.flagRenderer = cloth.GetComponent<SpriteRenderer>();
         vehicleFlag.flagGO = cloth;

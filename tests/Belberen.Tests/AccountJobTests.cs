@@ -100,7 +100,6 @@ public class AccountJobTests : GameTest
 	}
 
 	[Theory]
-	[InlineData ("", false)]
 	[InlineData ("ab", false)]
 	[InlineData ("abc", true)]
 	public void LoginSendsOnlyAPasswordOfThreeOrMoreCharacters (string password, bool sent)

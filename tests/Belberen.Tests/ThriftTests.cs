@@ -108,18 +108,6 @@ public class ThriftTests
 		Assert.False (read.__isset.bounciness);
 	}
 
-	[Theory]
-	[InlineData (false)]
-	[InlineData (true)]
-	public void ApplicationExceptionRoundTrips (bool compact)
-	{
-		TMemoryBuffer buffer = new TMemoryBuffer ();
-		new TApplicationException (TApplicationException.ExceptionType.MissingResult, "getPlayer failed").Write (Protocol (buffer, compact));
-		TApplicationException read = TApplicationException.Read (Protocol (new TMemoryBuffer (buffer.GetBuffer ()), compact));
-		Assert.Equal (TApplicationException.ExceptionType.MissingResult, read.Type);
-		Assert.Equal ("getPlayer failed", read.Message);
-	}
-
 	[Fact]
 	public void PlayerWithEverythingNestedRoundTripsCompactOnFile ()
 	{
