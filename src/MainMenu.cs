@@ -8,8 +8,8 @@ using Jalrivik.Belberen.Gameplay;
 using Jalrivik.Belberen;
 
 /// <summary>
-/// Main menu: keeps the friend and challenge request badges and info panel in step with GameData events and sends
-/// button presses to scene navigation.
+/// Main menu: keeps the friend and challenge request badges and info panel in step with GameData
+/// events and sends button presses to scene navigation.
 /// </summary>
 public class MainMenu : MonoBehaviour
 {
