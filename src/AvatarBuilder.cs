@@ -23,7 +23,8 @@ public class AvatarBuilder
 
     /// <summary>
     /// With no override item a null player or vehicle yields null. With an override item aPlayer is
-    /// still dereferenced, so a null player throws here rather than returning null.
+    /// still dereferenced, so a null player throws here rather than returning null; a player
+    /// without a vehicle yields null unless the override item is a vehicle.
     /// </summary>
     public GameObject BuildVehicleForPlayer(Player aPlayer, GameObject containerObject, Jalrivik.Belberen.Item.Item overrideItem = null) {
         if(overrideItem == null)
@@ -32,6 +33,10 @@ public class AvatarBuilder
             {
                     return null;
             }
+        }
+        if (aPlayer.Vehicle == null && (overrideItem.ItemClass != Jalrivik.Belberen.Item.ItemClass.VEHICLE || overrideItem.ItemData.Vehicle == null))
+        {
+            return null;
         }
         return this.BuildVehicle(aPlayer.Vehicle, containerObject, overrideItem);
     }
@@ -296,7 +301,7 @@ public class AvatarBuilder
             image.sprite = Resources.Load<Sprite>(aVehicle.BodySprite.Path);
 
             //create material for theme
-            Material m = (Material)Resources.Load("Materials/MaskedMaterial", typeof(Material));
+            Material m = new Material((Material)Resources.Load("Materials/MaskedMaterial", typeof(Material)));
             Texture2D mask = Resources.Load<Texture2D>(carThemePath);
             m.SetTexture("_Texture2", mask);
             image.material = m;
