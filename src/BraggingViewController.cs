@@ -142,6 +142,9 @@ public class BraggingViewController : MonoBehaviour {
 		Texture2D screenshot = new Texture2D (screenShotConfig.X, screenShotConfig.Y, TextureFormat.RGB24, false);
 		screenshot.ReadPixels (new Rect (0, 0, screenShotConfig.X, screenShotConfig.Y), 0, 0);
 		RenderTexture.active = null; //reset the active texture
+		screenShotCamera.targetTexture = null;
+		screenShotTexture.Release ();
+		Destroy (screenShotTexture);
 
 		byte[] textureData;
 		if (screenShotConfig.Format == ScreenshotFormat.JPEG) {
@@ -151,6 +154,7 @@ public class BraggingViewController : MonoBehaviour {
 		} else {
 			textureData = screenshot.EncodeToPNG ();
 		}
+		Destroy (screenshot);
 		File.WriteAllBytes (path, textureData);
 		screenShotCamera.enabled = false;
 		return path;
