@@ -37,6 +37,7 @@ public class ChallengeHistoryPanel : MonoBehaviour
     {
         Debug.Log("Race type: " + aChallenge.Racetype);
         this.currentChallenge = aChallenge;
+        UpdateUI();
     }
 
     private void UpdateUI()
@@ -157,7 +158,7 @@ public class ChallengeHistoryPanel : MonoBehaviour
                     answer = "Waiting opponent to race";
                     break;
                 case ChallengeState.FINISHED_CHALLENGE_STATE:
-                    answer = localPlayerIsWinner ? "You lost" : "You won";
+                    answer = localPlayerIsWinner ? "You won" : "You lost";
                     break;
                 case ChallengeState.PLAYER1_QUIT_CHALLENGE_STATE:
                     answer = "Opponent quit";
