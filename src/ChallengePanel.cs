@@ -55,6 +55,10 @@ public class ChallengePanel : MonoBehaviour
                 opponentResult = val;
             }
         }
+        if (opponentResult == null)
+        {
+            return;
+        }
         this.usernameLabel.text = opponentResult.Player.Profile.UserName;
         this.userLevelLabel.text = "" + opponentResult.Player.Stats.Level;
         this.userScoreLabel.text = "" + opponentResult.Player.Stats.Score;
