@@ -116,6 +116,7 @@ public class IncomingChallengesViewController : MonoBehaviour {
         }
 
 		RaceResult gameResult = null;
+        if (selectedChallenge.Results != null)
         foreach (RaceResult result in selectedChallenge.Results)
         {
             // The opponent is the first result whose player is not the local player.
@@ -127,7 +128,7 @@ public class IncomingChallengesViewController : MonoBehaviour {
         }
 
         challengeButton.interactable = true;
-        challengeButtonText.text = "Race " + gameResult.Player.Profile.UserName;
+        challengeButtonText.text = gameResult != null ? "Race " + gameResult.Player.Profile.UserName : "Race";
 	}
 
 	private void UpdateLocalPlayerGUI() {
