@@ -89,7 +89,7 @@ namespace Jalrivik.Model.Country {
       countryNames[CountryId.ID_GQ] = "Equatorial Guinea";
       countryNames[CountryId.ID_ER] = "Eritrea";
       countryNames[CountryId.ID_EE] = "Estonia";
-      countryNames[CountryId.ID_FK] = "Ethiopia";
+      countryNames[CountryId.ID_FK] = "Falkland Islands";
       countryNames[CountryId.ID_FO] = "Faroe Islands";
       countryNames[CountryId.ID_FJ] = "Fiji";
       countryNames[CountryId.ID_FI] = "Finland";
