@@ -185,7 +185,11 @@ public class MainViewController : MonoBehaviour
 
     private void HandleMessageConfig(MessagingConfig aConfig)
     {
-        // Only the first message is shown; an empty list would throw here.
+        // Only the first message is shown; an empty list shows nothing.
+        if (aConfig.Messages.Count == 0)
+        {
+            return;
+        }
         Message message = aConfig.Messages[0];
 
         MessageHandler messageHandler = MessageHandler.SharedHandler();
