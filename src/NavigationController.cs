@@ -15,9 +15,9 @@ public class NavigationController : MonoBehaviour
 	private List<NavigationStackEntry> sceneStack;
 	private AsyncOperation levelLoadOperation;
 	
-	public NavigationController()
+	private void Awake()
 	{
-		// we initialize these here since we don't have an Awake method yet
+		// initialized here rather than in a constructor, since engine calls are not allowed there
 		rootScene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 		
 		// init scene stack with initial scene as the first entry
@@ -254,7 +254,9 @@ public class NavigationController : MonoBehaviour
 	
 	public void PopToScene (string sceneName, bool reloadPreviousScene = false)
 	{
-		DisableEventSystem();
+		if(reloadPreviousScene == true){
+			DisableEventSystem();
+		}
 		if(sceneStack.Count > 1) {
 			string presentingSceneName = TopEntry ().sceneName;
 			sceneStack.RemoveAt(TopIndex());
