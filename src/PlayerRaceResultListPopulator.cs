@@ -61,20 +61,23 @@ public class PlayerRaceResultListPopulator : MonoBehaviour
         }
         RaceResult localPlayerResult = null;
 
-        foreach (RaceResult val in aRace.Results)
+        if (aRace.Results != null)
         {
-            if (val.Player.Id.Equals(localPlayerId))
+            foreach (RaceResult val in aRace.Results)
             {
-                localPlayerResult = val;
-                break;
+                if (val.Player.Id.Equals(localPlayerId))
+                {
+                    localPlayerResult = val;
+                    break;
+                }
             }
+            PlayerRaceResult localpres = new PlayerRaceResult();
+            localpres.username = localPlayerResult.Player.Profile.UserName;
+            localpres.finishTime = localPlayerResult.RaceTime;
+            localpres.isLocalPlayer = true;
+            localpres.player = localPlayerResult.Player;
+            preSortArray.Add(localpres);
         }
-        PlayerRaceResult localpres = new PlayerRaceResult();
-        localpres.username = localPlayerResult.Player.Profile.UserName;
-        localpres.finishTime = localPlayerResult.RaceTime;
-        localpres.isLocalPlayer = true;
-        localpres.player = localPlayerResult.Player;
-        preSortArray.Add(localpres);
 
         IList<PlayerRaceResult> sortedArray = preSortArray.OrderBy(PlayerRaceResult => PlayerRaceResult.finishTime).ToList();
 
