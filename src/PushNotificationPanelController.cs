@@ -54,12 +54,12 @@ public class PushNotificationPanelController : MonoBehaviour, InotificationViewC
             titleLabel.text = aNotification.GetField("title").str;
             bodyLabel.text = aNotification.GetField("body").str;
             buttons = aNotification.GetField("alertButtons");
-            if (buttons[0] != null) {
+            if (buttons != null && buttons[0] != null) {
                 positiveBodyText.text = buttons[0].GetField("title").str;
             } else {
                 positiveBodyText.transform.parent.gameObject.SetActive(false);
             }
-            if (buttons[1] != null) {
+            if (buttons != null && buttons[1] != null) {
                 negativeBodyText.text = buttons[1].GetField("title").str;
             } else {
                 negativeBodyText.transform.parent.gameObject.SetActive(false);
