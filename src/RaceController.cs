@@ -205,10 +205,11 @@ public class RaceController : MonoBehaviour {
 			// The practice ghost is the player's previous run, loaded from the file that
 			// HandlePracticeRaceEnd writes.
 			Replay previousReplay = this.LoadreplayWithPath (this.previousReplayPath);
-			// The player car has already been spawned above, so changing localPlayer here only
-			// affects later respawns, which spawn from localPlayer with the previous run's vehicle
-			// and outfit.
-			Player player = GameData.SharedData().localPlayer;
+			// The ghost gets its own player with the previous run's vehicle and outfit and the
+			// local player's stats, so localPlayer and later respawns keep the player's own
+			// vehicle and outfit.
+			Player player = new Player();
+			player.Stats = gameData.localPlayer.Stats;
 			player.Vehicle = previousReplay.Vehicle;
 			player.Outfit = previousReplay.Outfit;
 			GameObject opponentGO = this.SetupGhostVehicle (previousReplay.Vehicle, previousReplay.Outfit, 0, player);
