@@ -197,10 +197,12 @@ public class TTNotificationHandler : MonoBehaviour
 	private void PresentNotification(JSONObject aNotification) 
 	{
 		// Set before the panel is built so no second panel can start in the meantime; an unknown
-		// viewType shows nothing yet still blocks the queue.
+		// or missing viewType shows nothing and clears the flag again.
 		_notificationIsVisible = true;
 
-		switch (aNotification.GetField("alertType").GetField("viewType").str) 
+		JSONObject alertType = aNotification.GetField("alertType");
+		JSONObject viewType = alertType != null ? alertType.GetField("viewType") : null;
+		switch (viewType != null ? viewType.str : null) 
 		{
 		case "baseNotification":
 			PresentBaseNotification(aNotification);
@@ -213,6 +215,9 @@ public class TTNotificationHandler : MonoBehaviour
 			break;
 		case "levelUpNotification":
 			PresentLevelUpNotification(aNotification);
+			break;
+		default:
+			_notificationIsVisible = false;
 			break;
 		}
 	}
