@@ -36,9 +36,9 @@ public class TrafficVehicle : MonoBehaviour
 		int terrainLayerMask = 1 << 15;
         Vector2 direction = -Vector2.up;
         // The ray starts one local unit in front of the pivot and reaches 100 units down; on a
-        // miss, distance is 0, so the height correction stops.
+        // miss, the gap is taken as rideHeight, so the height correction stops.
         RaycastHit2D hit = Physics2D.Raycast(transform.TransformPoint(raycastOffset), direction, range, terrainLayerMask);
-        float distanceFromTerrain = hit.distance;
+        float distanceFromTerrain = hit.collider != null ? hit.distance : rideHeight;
 
 		Vector3 currentLook = thisTransform.TransformDirection(Vector3.forward);
 		// Each frame eases 20% of the way toward the terrain normal.
