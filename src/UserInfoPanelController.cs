@@ -26,8 +26,8 @@ public class UserInfoPanelController : MonoBehaviour
 
     private void UpdateLabels(Player player)
     {
-        // The percentage shows only when there is at least one win; otherwise the label reads "0
-        // races".
+        // The percentage shows only when there is at least one win; otherwise the label reads the
+        // race count alone, e.g. "5 races".
         if (player.Stats.WinCount > 0)
         {
             // Rounded down: 3 wins in 7 races gives 42.86, shown as 42.
@@ -39,7 +39,7 @@ public class UserInfoPanelController : MonoBehaviour
         }
         else if (racesLabel != null)
         {
-            racesLabel.text = "0 races";
+            racesLabel.text = player.Stats.RaceCount + " races";
         }
 
         // Progress is a 0–1 fraction, so the slider range is fixed to match.
