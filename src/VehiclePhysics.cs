@@ -190,7 +190,8 @@ public class VehiclePhysics : MonoBehaviour {
     /// count.
     /// </summary>
     void UpdateRotation() {
-        if(vehicleBody.rotation < minTiltTreshold || vehicleBody.rotation > maxTiltTreshold) {
+        float wrappedRotation = Mathf.DeltaAngle(0f, vehicleBody.rotation);
+        if(wrappedRotation < minTiltTreshold || wrappedRotation > maxTiltTreshold) {
             tiltThresholdDuration += Time.deltaTime;
         } else {
             tiltThresholdDuration = 0;
@@ -328,7 +329,7 @@ public class VehiclePhysics : MonoBehaviour {
         if(currentSpeed > 1f && direction < 0) {
             Brake(true);
             return;
-        } else if(currentSpeed < -1f && direction > 0) {
+        } else if(currentSpeed < -1f && direction > 0 && vehicleBody.velocity.x < 0) {
             Brake(true);
             return;
         }
@@ -401,6 +402,7 @@ public class VehiclePhysics : MonoBehaviour {
         motor.motorSpeed = 0f;
 
         wheelJoint.motor = motor;
+        wheelJoint.useMotor = true;
     }
     
     public void Neutral() {

@@ -339,6 +339,12 @@ namespace UnityEngine
         public static int Clamp(int value, int min, int max) { return value < min ? min : value > max ? max : value; }
         public static float Clamp01(float value) { return value < 0f ? 0f : value > 1f ? 1f : value; }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
+        // Shortest signed difference between two angles in degrees, in (-180, 180].
+        public static float DeltaAngle(float current, float target)
+        {
+            float delta = (target - current) - Floor((target - current) / 360f) * 360f;
+            return delta > 180f ? delta - 360f : delta;
+        }
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
         {
             return SmoothDamp(current, target, ref currentVelocity, smoothTime, Infinity, Time.deltaTime);
