@@ -152,7 +152,7 @@ public class ChallengePanel : MonoBehaviour
                     answer = "Waiting opponent to race";
                     break;
                 case ChallengeState.FINISHED_CHALLENGE_STATE:
-                    answer = localPlayerIsWinner ? "You lost" : "You won";
+                    answer = localPlayerIsWinner ? "You won" : "You lost";
                     break;
                 case ChallengeState.PLAYER1_QUIT_CHALLENGE_STATE:
                     answer = "Opponent quit";
