@@ -61,6 +61,10 @@ public class ChallengeHistoryPanel : MonoBehaviour
                 opponentResult = val;
             }
         }
+        if (opponentResult == null)
+        {
+            return;
+        }
         Player op = opponentResult.Player;
         this.messageLabel.text = currentChallenge.RaceEndMessage;
         if (localPlayerResult.DeltaScore >= 0) {
