@@ -107,7 +107,7 @@ public class PlayerProfilePanel : MonoBehaviour {
 			int winPercent = Mathf.FloorToInt((((float)player.Stats.WinCount / (float)player.Stats.RaceCount)*100));
 			racesLabel.text		= player.Stats.RaceCount + "(" +winPercent + "% wins)";
 		}else if (racesLabel != null){
-			racesLabel.text		= "0 races";
+			racesLabel.text		= player.Stats.RaceCount + " races";
 		}
 		
 		AvatarBuilder avatarBuilder = new AvatarBuilder();
