@@ -195,7 +195,11 @@ public class ChallengeJobTests : GameTest
 
 		NavigationController.SharedController ().PopScene (true);
 		RunUntil (() => ActiveScene () == "GarageScene", "the garage");
+		Player ann = GameData.SharedData ().localPlayer;
+		Jalrivik.Belberen.Garage.Vehicle ownVehicle = ann.Vehicle;
 		PracticeFromTheGarage ();
+		// The ghost drives the last run's car; the player keeps their own.
+		Assert.Same (ownVehicle, ann.Vehicle);
 		Engine.Run (60);
 		VehicleRecordNode[] cars = Object.FindObjectsOfType<VehicleRecordNode> ();
 		Assert.Equal (2, cars.Length);
@@ -520,6 +524,34 @@ public class ChallengeJobTests : GameTest
 		flag.RemoveFlag ();
 		Assert.False (flag.gameObject.activeSelf);
 		Assert.Empty (Engine.Exceptions);
+	}
+
+	// Gas on a steep climb drives on, a brake after coasting holds the wheels again, and a car upright after a loop is not stuck tilting.
+	[Fact]
+	public void CarClimbsBrakesAfterCoastingAndIsUprightAfterALoop ()
+	{
+		SpawnHandler car = Spawn (SetUpGameData (), new Vector3 (0, 1, 0), false);
+		var rigidbody = Body (car).GetComponent<Rigidbody2D> ();
+		var physics = car.vehicleGameObject.GetComponent<VehiclePhysics> ();
+		var control = car.vehicleGameObject.GetComponent<VehicleControl> ();
+		WheelJoint2D rear = Body (car).GetComponents<WheelJoint2D> () [0];
+		rigidbody.velocity = new Vector2 (0.5f, 3f);
+		control.UpdateUserInput (new InputState { gasDown = true });
+		Engine.Frame ();
+		Assert.Equal (-physics.gearSpeeds [physics._currentGear], rear.motor.motorSpeed);
+
+		control.UpdateUserInput (new InputState ());
+		Engine.Frame ();
+		Assert.False (rear.useMotor);
+		rigidbody.velocity = new Vector2 (5f, 0f);
+		control.UpdateUserInput (new InputState { brakeDown = true });
+		Engine.Frame ();
+		Assert.Equal (0f, rear.motor.motorSpeed);
+		Assert.True (rear.useMotor);
+
+		rigidbody.rotation = 360f;
+		Engine.Run (70);
+		Assert.False (physics.IsPlayerStuckTilting ());
 	}
 
 	static T Add<T> (string name, Vector3 at) where T : Component

@@ -361,6 +361,10 @@ public class ShopJobTests : GameTest
 		Assert.Equal ("3", info.levelLabel.text);
 		Assert.Equal ("0 races", info.racesLabel.text);
 		Assert.Equal (p.Profile.UserName, info.usernameLabel.text);
+		Player loser = Server.Handler.getPlayer (p.Id);
+		loser.Stats.RaceCount = 5;
+		info.UpdatePlayer (loser);
+		Assert.Equal ("5 races", info.racesLabel.text);
 
 		Item cap = Server.Handler.getItems (ItemClass.HEADGEAR, p.Id)[0];
 		var unlocked = Panel<UnlockedItemPanelController> ("GUI/PushNotifications/UnlockedItempanel");
@@ -393,6 +397,8 @@ public class ShopJobTests : GameTest
 		var profile = Panel<PlayerProfilePanel> ();
 		profile.ApplyData (p);
 		Assert.Equal ("0 races", profile.racesLabel.text);
+		profile.ApplyData (loser);
+		Assert.Equal ("5 races", profile.racesLabel.text);
 		Assert.True (profile.vehicleSlot.transform.childCount > 0);
 
 		var pre = Panel<PreChallengePlayerPanel> ();

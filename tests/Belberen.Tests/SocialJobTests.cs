@@ -306,6 +306,17 @@ public class SocialJobTests : GameTest
 		Assert.Empty (Engine.Exceptions);
 	}
 
+	// A viewType the game doesn't know shows nothing, and the queue goes on to the next notification.
+	[Fact]
+	public void AnUnknownViewTypeShowsNothingAndTheQueueGoesOn ()
+	{
+		StartSignedIn ("Me");
+		Notifications ().ReceivedRemoteNotification (Note ("seasonNotification", "dismiss"));
+		Notifications ().ReceivedRemoteNotification (Note ("baseNotification", "dismiss"));
+		RunUntil (() => Object.FindObjectOfType<PushNotificationPanelController> () != null, "the next notification");
+		Assert.Empty (Engine.Exceptions);
+	}
+
 	// The plugin answers "token,type", a bare token, or a token with an empty type ("udid" then).
 	[Theory]
 	[InlineData ("abc,gcm")]
