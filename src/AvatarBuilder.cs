@@ -89,7 +89,7 @@ public class AvatarBuilder
 
         // The struts are rotated about the z axis so they lean toward the wheels. The front one is
         // turned 255 degrees and the back one 288 degrees.
-        frontRectTransform.localRotation = Quaternion.Euler(0, 0, (float)255);
+        frontRectTransform.localRotation = Quaternion.Euler(0, 0, 255);
 
 
         strutFront.transform.SetParent(vehicleObject.transform);
@@ -103,7 +103,7 @@ public class AvatarBuilder
 
         RectTransform ft = strutBack.GetComponent<RectTransform>();
 
-        ft.localRotation = Quaternion.Euler(0, 0, (float)288);
+        ft.localRotation = Quaternion.Euler(0, 0, 288);
 
 
 
@@ -353,7 +353,7 @@ public class AvatarBuilder
         if (bandanaSprite != null) {
             return bandanaSprite.Path;
         }
-        return "Heroes/PoseBelberen/Bandanas/bandana_" + Mathf.Clamp(Mathf.FloorToInt((float)(aPlayer.Stats.Score / 1000)) - 1, 1, 7);
+        return "Heroes/PoseBelberen/Bandanas/bandana_" + Mathf.Clamp(Mathf.FloorToInt(aPlayer.Stats.Score / 1000) - 1, 1, 7);
     }
 
     private void addPoseHeadgear(Player aPlayer, GameObject aPoseBelberen, Jalrivik.Belberen.Item.Item overrideItem = null)

@@ -134,7 +134,7 @@ public class BraggingViewController : MonoBehaviour {
 		string path = Application.temporaryCachePath + "/" + date.Millisecond.ToString() + date.Second.ToString() + date.Minute.ToString() + date.Hour.ToString() + date.DayOfYear.ToString() + date.Year.ToString() + ".png";
 		screenShotTexture = new RenderTexture (screenShotConfig.X, screenShotConfig.Y, 24);
 		screenShotCamera.enabled = true;
-		screenShotCamera.aspect = (float)screenShotConfig.X / (float)screenShotConfig.Y;
+		screenShotCamera.aspect = screenShotConfig.X / (float)screenShotConfig.Y;
 		screenShotCamera.targetTexture = screenShotTexture;
 		screenShotCamera.Render ();
 		RenderTexture.active = screenShotTexture;

@@ -171,6 +171,6 @@ public class ChallengeHistoryCell : MonoBehaviour
     {
 		// The delegate receives the race through SendMessage, so its handler is found by the name
 		// ClickedChallengePanel.
-		clickDelegate.SendMessage("ClickedChallengePanel", currentChallenge as Race);
+		clickDelegate.SendMessage("ClickedChallengePanel", currentChallenge);
     }
 }

@@ -57,9 +57,9 @@ public class ChallengeHistoryPopulator : MonoBehaviour
             {
                 GameObject nChallenge;
                 if (challenge.Racetype == RaceType.MATCHED_RACE_TYPE) {
-                    nChallenge = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GUI/Challenges/MatchedRaceHistoryCell")) as GameObject;
+                    nChallenge = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GUI/Challenges/MatchedRaceHistoryCell"));
                 } else {
-                    nChallenge = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GUI/Challenges/ChallengeHistoryCell")) as GameObject;
+                    nChallenge = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GUI/Challenges/ChallengeHistoryCell"));
                 }
                 nChallenge.transform.SetParent(challengeListPanel.transform);
                 nChallenge.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);

@@ -49,7 +49,7 @@ public class ChallengeListPopulator : MonoBehaviour
 
         foreach (Race challenge in aChallengeList)
         {
-            GameObject nChallenge = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GUI/Challenges/ChallengePanel")) as GameObject;
+            GameObject nChallenge = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GUI/Challenges/ChallengePanel"));
             nChallenge.transform.SetParent(challengeListPanel.transform);
             nChallenge.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
             ChallengePanel cPanel = nChallenge.GetComponent<ChallengePanel>();

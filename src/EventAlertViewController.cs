@@ -35,7 +35,7 @@ public class EventAlertViewController : MonoBehaviour, InotificationViewControll
     private void PopulateRaces(List<Race> aChallengeList) {
         SetBadgeCount(aChallengeList.Count);
         foreach(Race race in aChallengeList) {
-            GameObject challengePanel = (GameObject)GameObject.Instantiate(Resources.Load<GameObject>("GUI/Challenges/ChallengePanel"), Vector3.zero, Quaternion.identity);
+            GameObject challengePanel = GameObject.Instantiate(Resources.Load<GameObject>("GUI/Challenges/ChallengePanel"), Vector3.zero, Quaternion.identity);
             challengePanel.transform.SetParent(challengeListPanel.transform);
             challengePanel.transform.localScale = Vector3.one;
             ChallengePanel controller = challengePanel.GetComponent<ChallengePanel>();

@@ -97,7 +97,7 @@ public class FriendListPopulator : MonoBehaviour, ApiRequestCallback
 
 		foreach (PlayerConnection connection in friendList)
 		{
-			GameObject panel = GameObject.Instantiate(userPanel) as GameObject;
+			GameObject panel = GameObject.Instantiate(userPanel);
 			// Each response appends panels without clearing earlier ones, so a repeated callback
 			// duplicates entries.
 			panel.transform.SetParent(friendListPanel.transform);

@@ -93,7 +93,7 @@ public class GameData : ScriptableObject
                 GenerateGUID();
             }
         }
-        return (GameData)_data;
+        return _data;
     }
 
     public static void GenerateGUID() {

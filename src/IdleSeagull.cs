@@ -13,7 +13,7 @@ public class IdleSeagull : MonoBehaviour {
     public float gullScale = 1f;
     
     void OnTriggerEnter2D (Collider2D collider) {
-        GameObject flyingSeagull = (GameObject)Instantiate (flyingSeagullPrefab, transform.position, transform.rotation);
+        GameObject flyingSeagull = Instantiate (flyingSeagullPrefab, transform.position, transform.rotation);
 
         flyingSeagull.transform.localScale = new Vector3(gullScale, gullScale, 1);
 

@@ -101,7 +101,7 @@ public class MainMenu : MonoBehaviour
 		// Created only once; if an instance already exists from an earlier visit, it is reused and
 		// queueHandler stays unset.
 		if (localQueueObj == null) {
-			localQueueObj = Instantiate (Resources.Load<GameObject> ("Prefabs/LocalRequestQueueHandler")) as GameObject;
+			localQueueObj = Instantiate (Resources.Load<GameObject> ("Prefabs/LocalRequestQueueHandler"));
 			localQueueObj.name = "LocalRequestQueueHandler";
 			queueHandler = localQueueObj.GetComponent<LocalRequestQueueHandler> ();
 		}

@@ -12,7 +12,7 @@ public class Playback {
 
 	Replay currentReplay;
 	private float Decompress(int aValue) { 
-		return (float)aValue / scalingFactor;
+		return aValue / scalingFactor;
 	}
 	
 	public float CurrentFrameTime() {
@@ -103,8 +103,8 @@ public class Playback {
 		
 		// Angles go through Slerp so a turn from 350 to 10 degrees takes the short 20 degree way
 		// instead of sweeping back through 180.
-		Quaternion quat0 = Quaternion.Euler(0, 0, (float) frame0.R / scalingFactor);
-		Quaternion quat1 = Quaternion.Euler(0, 0, (float) frame1.R / scalingFactor);
+		Quaternion quat0 = Quaternion.Euler(0, 0, frame0.R / scalingFactor);
+		Quaternion quat1 = Quaternion.Euler(0, 0, frame1.R / scalingFactor);
 		
 		Quaternion interpolated = Quaternion.Slerp(quat0, quat1, time);
 		
@@ -116,14 +116,14 @@ public class Playback {
 		newTrxFrame.VehicleRearwheelHeight = InterpolateInt(frame0.VehicleRearwheelHeight, frame1.VehicleRearwheelHeight, time);
 		newTrxFrame.VehicleWheelTurnRate = InterpolateInt(frame0.VehicleWheelTurnRate, frame1.VehicleWheelTurnRate, time);
 		
-		quat0 = Quaternion.Euler(0, 0, (float) frame0.HeroBodyRotation / scalingFactor);
-		quat1 = Quaternion.Euler(0, 0, (float) frame1.HeroBodyRotation / scalingFactor);
+		quat0 = Quaternion.Euler(0, 0, frame0.HeroBodyRotation / scalingFactor);
+		quat1 = Quaternion.Euler(0, 0, frame1.HeroBodyRotation / scalingFactor);
 		interpolated = Quaternion.Slerp(quat0, quat1, time);
 		newTrxFrame.HeroBodyRotation = (int)(interpolated.eulerAngles.z * scalingFactor);
 		
 		
-		quat0 = Quaternion.Euler(0, 0, (float) frame0.HeroHeadRotation / scalingFactor);
-		quat1 = Quaternion.Euler(0, 0, (float) frame1.HeroHeadRotation / scalingFactor);
+		quat0 = Quaternion.Euler(0, 0, frame0.HeroHeadRotation / scalingFactor);
+		quat1 = Quaternion.Euler(0, 0, frame1.HeroHeadRotation / scalingFactor);
 		interpolated = Quaternion.Slerp(quat0, quat1, time);
 		newTrxFrame.HeroHeadRotation = (int)(interpolated.eulerAngles.z * scalingFactor);
 		

@@ -104,7 +104,7 @@ public class PlayerProfilePanel : MonoBehaviour {
 		// WinCount > 0 implies at least one race, so the division never divides by zero. 3 wins
 		// from 8 races gives "8(37% wins)".
 		if(player.Stats.WinCount > 0 && racesLabel != null){
-			int winPercent = Mathf.FloorToInt((((float)player.Stats.WinCount / (float)player.Stats.RaceCount)*100));
+			int winPercent = Mathf.FloorToInt(((player.Stats.WinCount / (float)player.Stats.RaceCount)*100));
 			racesLabel.text		= player.Stats.RaceCount + "(" +winPercent + "% wins)";
 		}else if (racesLabel != null){
 			racesLabel.text		= player.Stats.RaceCount + " races";

@@ -99,7 +99,7 @@ public class PlayerRaceResultListPopulator : MonoBehaviour
         foreach (PlayerRaceResult result in resultList)
         {
             Vector3 panelTranslateAmt = scoreListPanel.transform.position;
-            GameObject cell = (GameObject)Instantiate(Resources.Load<GameObject>("GUI/PlayerRaceResultCell"), panelTranslateAmt, Quaternion.identity);
+            GameObject cell = Instantiate(Resources.Load<GameObject>("GUI/PlayerRaceResultCell"), panelTranslateAmt, Quaternion.identity);
             RectTransform cellTransform = cell.GetComponent<RectTransform>();
             cell.transform.SetParent(scoreListPanel.transform);
             cell.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);

@@ -186,7 +186,7 @@ public class ReplayController : MonoBehaviour
 	
 	void AddUserTagWithUser(GameObject ghostPrefab, Player aPlayer) 
 	{
-		GameObject racerTag = (GameObject)GameObject.Instantiate(Resources.Load<GameObject>("GUI/RivalTag"));
+		GameObject racerTag = GameObject.Instantiate(Resources.Load<GameObject>("GUI/RivalTag"));
 		racerTag.transform.parent = ghostPrefab.transform;
 		racerTag.transform.localScale = Vector3.one;
 
@@ -206,7 +206,7 @@ public class ReplayController : MonoBehaviour
 	GameObject SetupGhostVehicle(Replay aReplay, Player aPlayer, Playback aPlayback, bool isPlayer, int ghostIndex)
 	{
 		// create vehicle
-		SpawnHandler vehicleBuilder = (SpawnHandler)ScriptableObject.CreateInstance<SpawnHandler>();
+		SpawnHandler vehicleBuilder = ScriptableObject.CreateInstance<SpawnHandler>();
 		// fix to allow for replay of premade cars.
 		vehicleBuilder.vehicleDataObject = aReplay.Vehicle;
 		vehicleBuilder.outfitDataObject = aReplay.Outfit;

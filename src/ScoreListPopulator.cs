@@ -67,7 +67,7 @@ public class ScoreListPopulator : MonoBehaviour
         int rank = 1;
         foreach (Player player in playerList)
         {
-            GameObject nscrollPanel = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GUI/FriendSelector/ScorePanel")) as GameObject;
+            GameObject nscrollPanel = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GUI/FriendSelector/ScorePanel"));
             nscrollPanel.transform.SetParent(scoreListPanel.transform);
             nscrollPanel.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
 

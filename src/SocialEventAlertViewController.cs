@@ -105,7 +105,7 @@ public class SocialEventAlertViewController : MonoBehaviour, InotificationViewCo
             }
         }
         foreach(PlayerConnection con in connections) {
-            GameObject requestPanel = (GameObject)GameObject.Instantiate(friendRequestPanel, Vector3.zero, Quaternion.identity);
+            GameObject requestPanel = GameObject.Instantiate(friendRequestPanel, Vector3.zero, Quaternion.identity);
             requestPanel.transform.SetParent(friendListPanel.transform);
             requestPanel.transform.localScale = Vector3.one;
             FriendRequestPanel controller = requestPanel.GetComponent<FriendRequestPanel>();

@@ -11,7 +11,7 @@ public class TestSpawner : MonoBehaviour
 	
 	void Start ()
 	{
-		builder = (VehicleBuilder)ScriptableObject.CreateInstance<VehicleBuilder>();
+		builder = ScriptableObject.CreateInstance<VehicleBuilder>();
 	}
 	
 	/// <summary>

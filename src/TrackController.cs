@@ -122,10 +122,10 @@ public class TrackController : MonoBehaviour
 		GameObject messageOneTrigger = Resources.Load<GameObject>("Prefabs/TutorialObjects/MessageOneTrigger");
 		GameObject messageTwoTrigger = Resources.Load<GameObject>("Prefabs/TutorialObjects/MessageTwoTrigger");
 
-		GameObject messageOneSpawn = Instantiate(messageOne, Vector3.zero, Quaternion.identity) as GameObject;
-		GameObject messageTwoSpawn = Instantiate(messageTwo, Vector3.zero, Quaternion.identity) as GameObject;
-		GameObject messageOneTriggerSpawn = Instantiate(messageOneTrigger, Vector3.zero, Quaternion.identity) as GameObject;
-		GameObject messageTwoTriggerSpawn = Instantiate(messageTwoTrigger, Vector3.zero, Quaternion.identity) as GameObject;
+		GameObject messageOneSpawn = Instantiate(messageOne, Vector3.zero, Quaternion.identity);
+		GameObject messageTwoSpawn = Instantiate(messageTwo, Vector3.zero, Quaternion.identity);
+		GameObject messageOneTriggerSpawn = Instantiate(messageOneTrigger, Vector3.zero, Quaternion.identity);
+		GameObject messageTwoTriggerSpawn = Instantiate(messageTwoTrigger, Vector3.zero, Quaternion.identity);
 
 		// The message canvases start hidden; the triggers are what show them.
 		messageOneSpawn.SetActive(false);

@@ -31,7 +31,7 @@ public class UserInfoPanelController : MonoBehaviour
         if (player.Stats.WinCount > 0)
         {
             // Rounded down: 3 wins in 7 races gives 42.86, shown as 42.
-            int percentage = Mathf.FloorToInt(((float)player.Stats.WinCount / (float)player.Stats.RaceCount) * 100);
+            int percentage = Mathf.FloorToInt((player.Stats.WinCount / (float)player.Stats.RaceCount) * 100);
             if (racesLabel != null)
             {
                 racesLabel.text = player.Stats.RaceCount + "(" + percentage + "% wins)";

@@ -338,7 +338,7 @@ public class VehicleBuilder : ScriptableObject
 	void CreateAudioSourceWithSetup (GameObject aVehicle, Vehicle vehicleData)
 	{
 		GameObject carBodyGO = aVehicle.transform.FindChild ("CarBody").gameObject;
-		GameObject enginesoundModel = (GameObject) UnityEngine.Object.Instantiate( Resources.Load("Prefabs/EngineSoundModel") as GameObject );
+		GameObject enginesoundModel = UnityEngine.Object.Instantiate( Resources.Load("Prefabs/EngineSoundModel") as GameObject );
 		enginesoundModel.transform.SetParent (carBodyGO.transform);
 		enginesoundModel.transform.localPosition = Vector3.zero;
 		enginesoundModel.transform.localScale = Vector3.one;
@@ -393,8 +393,8 @@ public class VehicleBuilder : ScriptableObject
 		// gearTorques is indexed with the gearSpeeds length. Both arrays come from the same list,
 		// so they match.
 		for (int i = 0; i < vehicleBody.gearSpeeds.Length; i++) {
-			vehicleBody.gearSpeeds [i] = (float)GetModifiedTopSpeed (vehicleBody.gearSpeeds [i], aVehicle);
-			vehicleBody.gearTorques [i] = (float)GetModifiedTorque (vehicleBody.gearTorques [i], aVehicle);
+			vehicleBody.gearSpeeds [i] = GetModifiedTopSpeed (vehicleBody.gearSpeeds [i], aVehicle);
+			vehicleBody.gearTorques [i] = GetModifiedTorque (vehicleBody.gearTorques [i], aVehicle);
 		}
 	}
 	
@@ -433,7 +433,7 @@ public class VehicleBuilder : ScriptableObject
 		GameObject vehicleFlagPoleConnectionPoint = vehicle.transform.FindChild ("flag_pole_base").gameObject;
 		
 		// The flag is created at the pole base's world position and then reparented to the body.
-		GameObject vehicleFlag = (GameObject)Instantiate (Resources.Load ("Vehicles/VehicleAssets/Flags/Flag"), vehicleFlagPoleConnectionPoint.transform.position, vehicleFlagPoleConnectionPoint.transform.rotation) as GameObject;
+		GameObject vehicleFlag = (GameObject)Instantiate (Resources.Load ("Vehicles/VehicleAssets/Flags/Flag"), vehicleFlagPoleConnectionPoint.transform.position, vehicleFlagPoleConnectionPoint.transform.rotation);
 		vehicleFlag.name = "Flag";
 		vehicleFlag.transform.parent = vehicle.transform;
 		
