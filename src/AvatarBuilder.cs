@@ -101,9 +101,7 @@ public class AvatarBuilder
 
         strutBack.transform.SetParent(vehicleObject.transform);
 
-        RectTransform ft = strutBack.GetComponent<RectTransform>();
-
-        ft.localRotation = Quaternion.Euler(0, 0, 288);
+        strutBackTransform.localRotation = Quaternion.Euler(0, 0, 288);
 
 
 
