@@ -42,8 +42,8 @@ public class ReplayViewController : MonoBehaviour {
 
 		int minutes = (int)(totalSeconds/60.0f);
 		int seconds = (int)(totalSeconds - minutes*60);
-		int tunths = (int)((totalSeconds - (minutes*60) - seconds)*100);
-		timeText.text = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, tunths);
+		int hundredths = (int)((totalSeconds - (minutes*60) - seconds)*100);
+		timeText.text = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, hundredths);
 	}
 
 }

@@ -12,16 +12,16 @@ public class TimeTaker : MonoBehaviour
 		// shown, so 9.5 s becomes "09:50".
 		int minutes = (int)(time/60);
 		int seconds = (int)(time - (minutes*60));
-		int tunths = (int)((time - (minutes*60) - seconds)*100);
+		int hundredths = (int)((time - (minutes*60) - seconds)*100);
 		string timeString = null;
 		
 		if (minutes > 0) 
 		{
-			timeString = string.Format("{0:00}:{1:00}:{2:00}",minutes, seconds, tunths); 
+			timeString = string.Format("{0:00}:{1:00}:{2:00}",minutes, seconds, hundredths); 
 		}
 		else
 		{
-			timeString = string.Format("{0:00}:{1:00}",seconds, tunths);
+			timeString = string.Format("{0:00}:{1:00}",seconds, hundredths);
 		}
 		
 		return timeString;
