@@ -189,8 +189,7 @@ public class BelberenCustomizerController : MonoBehaviour {
 		for (int i = 0; i < properties.Length; i++) {
 
 			if (properties [i].GetValue (anItem.ItemData, null) != null) {
-				System.Object theItemData = properties [i].GetValue (anItem.ItemData, null);
-				return theItemData;
+				return properties [i].GetValue (anItem.ItemData, null);
 			}
 		}
 
@@ -205,8 +204,7 @@ public class BelberenCustomizerController : MonoBehaviour {
 			
 		// The lookup needs an exact parameter type match with anItem's runtime type and is
 		// non-public instance only; null is returned if there is no such overload.
-		MethodInfo method = typeof(ShopViewController).GetMethod ( methodName, BindingFlags.Instance | BindingFlags.NonPublic, null, new [] { anItem.GetType () }, null );
-		return method;
+		return typeof(ShopViewController).GetMethod ( methodName, BindingFlags.Instance | BindingFlags.NonPublic, null, new [] { anItem.GetType () }, null );
 	}
 
 	public void PurchaseEntry( Item anItem ) {

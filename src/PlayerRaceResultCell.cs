@@ -58,7 +58,6 @@ public class PlayerRaceResultCell : MonoBehaviour
         int sec = (int)(totalSeconds - (60 * min));
         int milli = (int)((totalSeconds - (60 * min) - sec) * 100);
 
-        string answer = string.Format("{0:00}:{1:00}:{2:00}", min, sec, milli);
-        return answer;
+        return string.Format("{0:00}:{1:00}:{2:00}", min, sec, milli);
     }
 }

@@ -69,8 +69,7 @@ public class PracticeData : ScriptableObject {
         int minutes = (int)(totalSeconds / 60);
         int seconds = (int)(totalSeconds - minutes * 60);
         int milliseconds = (int)(((totalSeconds - (minutes * 60) - seconds) * 100));
-        string formatted = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, milliseconds);
-        return formatted;
+        return string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, milliseconds);
     }
 
 }

@@ -132,8 +132,7 @@ public class ShopViewController : MonoBehaviour {
 		PropertyInfo[] properties = anItem.GetType().GetProperties();
 		foreach (PropertyInfo property in properties) {
 			if(property.GetValue(anItem.ItemData, null) != null){
-				System.Object testObject = property.GetValue(anItem.ItemData, null);
-				return testObject;
+				return property.GetValue(anItem.ItemData, null);
 			}
 		}
 		return null;

@@ -189,8 +189,7 @@ public class TrackController : MonoBehaviour
 	/// </summary>
 	private RaceController SetupRace()
 	{
-		RaceController aRaceController = gameObject.AddComponent<RaceController>();
-		return aRaceController;
+		return gameObject.AddComponent<RaceController>();
 	}
 
 	/// <summary>

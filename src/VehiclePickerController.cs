@@ -100,8 +100,7 @@ public class VehiclePickerController: MonoBehaviour {
 		for (int i = 0; i < properties.Length; i++) {
 
 			if (properties [i].GetValue (anItem.ItemData, null) != null) {
-				System.Object theItemData = properties [i].GetValue (anItem.ItemData, null);
-				return theItemData;
+				return properties [i].GetValue (anItem.ItemData, null);
 			}
 		}
 
@@ -116,8 +115,7 @@ public class VehiclePickerController: MonoBehaviour {
 
 		// Needs an exact runtime-type match among ShopViewController's non-public instance
 		// methods; null if there is none.
-		MethodInfo method = typeof(ShopViewController).GetMethod ( methodName, BindingFlags.Instance | BindingFlags.NonPublic, null, new [] { anItem.GetType () }, null );
-		return method;
+		return typeof(ShopViewController).GetMethod ( methodName, BindingFlags.Instance | BindingFlags.NonPublic, null, new [] { anItem.GetType () }, null );
 	}
 	
 	public void PurchaseEntry( Item anItem ) {

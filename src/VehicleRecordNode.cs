@@ -38,8 +38,7 @@ public class VehicleRecordNode : MonoBehaviour {
 	
 	public Vector4 GetCurrentTransform() {
 		// The angle is kept in w to match the x, y, 0, angle layout that SetCurrentFrame expects.
-		Vector4 transform = new Vector4(bodyTransform.position.x, bodyTransform.position.y, 0, bodyTransform.rotation.eulerAngles.z);
-		return transform;
+		return new Vector4(bodyTransform.position.x, bodyTransform.position.y, 0, bodyTransform.rotation.eulerAngles.z);
 	}
 		
 	public void SetCurrentFrame(Vector4 aTransform, float wheelRotationSpeed, float engineRPM, float frontWheelHeight, float rearWheelHeight) {
