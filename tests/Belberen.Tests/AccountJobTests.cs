@@ -10,7 +10,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The account jobs (J2-J10): the login screen the start reaches, onboarding, the account panels and
+/// The account jobs: the login screen the start reaches, onboarding, the account panels and
 /// the server message, against the server stand-in.
 /// </summary>
 public class AccountJobTests : GameTest
@@ -66,7 +66,7 @@ public class AccountJobTests : GameTest
 		}
 	}
 
-	// ---- J2 log in ----
+	// ---- log in ----
 
 	[Fact]
 	public void LoginWithARegisteredAccountStoresTheTokenSavesAndSyncsToTheMenu ()
@@ -114,7 +114,7 @@ public class AccountJobTests : GameTest
 		Assert.Equal (sent, GameData.AuthenticationToken () != "");
 	}
 
-	// ---- J3 recover password ----
+	// ---- recover password ----
 
 	[Fact]
 	public void RecoveringAKnownEmailSucceedsAndBackReturnsToLogin ()
@@ -151,7 +151,7 @@ public class AccountJobTests : GameTest
 		Assert.True (login.recoverPasswordButton.interactable);
 	}
 
-	// ---- J4 new user, J5 support and terms ----
+	// ---- new user, support and terms ----
 
 	[Fact]
 	public void NewUserStartsTheTutorialRace ()
@@ -176,7 +176,7 @@ public class AccountJobTests : GameTest
 		Assert.Equal ("http://www.game-site.example/Terms_of_Service.html?appid=belberen.android&app_version=" + ProjectConfig.projectVersion, Engine.OpenedURLs[1]);
 	}
 
-	// ---- J6 onboarding ----
+	// ---- onboarding ----
 
 	// The tutorial race ends by presenting the wizard over the track; here over the login screen.
 	static NewPlayerSignupController OpenWizard ()
@@ -232,7 +232,7 @@ public class AccountJobTests : GameTest
 		}
 	}
 
-	// ---- J7 pick a username ----
+	// ---- pick a username ----
 
 	[Fact]
 	public void PickingATakenUsernameShowsItsError ()
@@ -271,7 +271,7 @@ public class AccountJobTests : GameTest
 		Assert.Equal (error == null, picker.changeUsernameButton.interactable);
 	}
 
-	// ---- J8 register email and password ----
+	// ---- register email and password ----
 
 	[Fact]
 	public void RegisteringAGuestChangesEmailAndPasswordOnTheServer ()
@@ -319,7 +319,7 @@ public class AccountJobTests : GameTest
 		RunUntil (() => Find<RegisterEmailPanel> () == null && Find<MainMenu> () != null, "menu again");
 	}
 
-	// ---- J9 change email, password, username ----
+	// ---- change email, password, username ----
 
 	[Fact]
 	public void ChangingEmailPasswordAndUsernameThroughTheirPanels ()
@@ -365,7 +365,7 @@ public class AccountJobTests : GameTest
 		RunUntil (() => panel.messageText.text == "Recovery email sent", "recoverPassword");
 	}
 
-	// ---- J10 server message ----
+	// ---- server message ----
 
 	[Fact]
 	public void AServerMessageShowsItsTextAndResponseAndDismisses ()

@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// J1 boot and sync, and J12 the main menu, from the start's MainScene.
+/// Boot and sync, and the main menu, from the start's MainScene.
 /// </summary>
 public class BootJobTests : GameTest
 {

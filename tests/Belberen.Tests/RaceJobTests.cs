@@ -11,7 +11,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// J18-J23: the tutorial race, the race core, pause and quit, the results screen, the bragging
+/// The tutorial race, the race core, pause and quit, the results screen, the bragging
 /// screen and the level-up reward, from the start's scenes against the server stand-in.
 /// </summary>
 public class RaceJobTests : GameTest

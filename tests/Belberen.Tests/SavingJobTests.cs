@@ -12,7 +12,7 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 /// <summary>
-/// Saving (J45), analytics (J46) and the developer tools (J47) on the engine stand-in.
+/// Saving, analytics and the developer tools on the engine stand-in.
 /// </summary>
 public class SavingJobTests : GameTest
 {
@@ -38,7 +38,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J45_LoginSavesPlayerAndConfigTheNextStartLoadsThemAndDestroyDataClearsThem ()
+	public void LoginSavesPlayerAndConfigTheNextStartLoadsThemAndDestroyDataClearsThem ()
 	{
 		string id = Server.Handler.CreateAccount ("saver@example.com", "secret").Id;
 		SceneManager.LoadScene ("MainScene");
@@ -79,7 +79,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J45_AShorterSaveOverALongerOneLoadsBackTheShorterPlayer ()
+	public void AShorterSaveOverALongerOneLoadsBackTheShorterPlayer ()
 	{
 		GameData data = SignedIn ();
 		data.localPlayer.Profile.UserName = "AVeryLongUserNameIndeed";
@@ -94,7 +94,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J46_TutorialTriggersSendTheirMessagesOnceWithTheRaceTime ()
+	public void TutorialTriggersSendTheirMessagesOnceWithTheRaceTime ()
 	{
 		SceneManager.LoadScene ("MainScene");
 		RunUntil (() => Object.FindObjectOfType<LoginViewController> () != null, "login screen");
@@ -117,7 +117,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J46_PlayerUpdatesSendLevelUpWithTheLevelDimensionAndTierChanges ()
+	public void PlayerUpdatesSendLevelUpWithTheLevelDimensionAndTierChanges ()
 	{
 		GameData data = SignedIn ();
 		string id = data.localPlayer.Id;
@@ -138,7 +138,7 @@ public class SavingJobTests : GameTest
 	[InlineData (RaceType.PRACTICE_RACE_TYPE, "PracticeRaceType")]
 	[InlineData (RaceType.TUTORIAL_RACE_TYPE, "TutorialRaceType")]
 	[InlineData (RaceType.UNKNOWN_RACE_TYPE, "UnknownRaceType")]
-	public void J46_RaceEventsNameTheRaceTypeAsOneLevel (RaceType type, string name)
+	public void RaceEventsNameTheRaceTypeAsOneLevel (RaceType type, string name)
 	{
 		GA_Events.Clear ();
 		EventHandler events = EventHandler.SharedEventHandler ();
@@ -163,7 +163,7 @@ public class SavingJobTests : GameTest
 	[InlineData (ItemClass.VEHICLE, "Vehicle")]
 	[InlineData (ItemClass.VEHICLE_THEME, "Theme")]
 	[InlineData (ItemClass.BACKGROUND, "Unknown")]
-	public void J46_ShopEventsNameTheItemClassAndSpendOneCurrencyDiamondsFirst (ItemClass itemClass, string name)
+	public void ShopEventsNameTheItemClassAndSpendOneCurrencyDiamondsFirst (ItemClass itemClass, string name)
 	{
 		GA_Events.Clear ();
 		EventHandler events = EventHandler.SharedEventHandler ();
@@ -177,7 +177,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J46_PurchasesSendCentsAndErrorsJoinTheirParts ()
+	public void PurchasesSendCentsAndErrorsJoinTheirParts ()
 	{
 		GA_Events.Clear ();
 		EventHandler events = EventHandler.SharedEventHandler ();
@@ -188,7 +188,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J46_StudioNamesStartWithADashAndGrowOneSpaceEach ()
+	public void StudioNamesStartWithADashAndGrowOneSpaceEach ()
 	{
 		var studios = new List<Studio> { new Studio ("A", "1", null), new Studio ("A", "2", null), new Studio ("B", "3", null) };
 		Assert.Equal (new[] { "-", "A", "A ", "B  " }, Studio.GetStudioNames (studios));
@@ -237,7 +237,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J47_TuningTestDrivesEachTuningOnEveryTrackWritesTheCsvAndQuits ()
+	public void TuningTestDrivesEachTuningOnEveryTrackWritesTheCsvAndQuits ()
 	{
 		SignedIn ();
 		var tracks = new List<GameObject[]> ();
@@ -285,7 +285,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J47_LevelCapturerSavesEveryStepOfTheTrackAndTestMenuDrawsItsButtons ()
+	public void LevelCapturerSavesEveryStepOfTheTrackAndTestMenuDrawsItsButtons ()
 	{
 		Engine.AddScene ("CaptureTrack", () => {
 			new GameObject ("Level");
@@ -314,7 +314,7 @@ public class SavingJobTests : GameTest
 	}
 
 	[Fact]
-	public void J47_TimeTakerTimesACarBodyBetweenItsTriggersAndKeepsTheTopSpeed ()
+	public void TimeTakerTimesACarBodyBetweenItsTriggersAndKeepsTheTopSpeed ()
 	{
 		SignedIn ();
 		TimeTaker taker = null;

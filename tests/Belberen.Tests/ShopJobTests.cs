@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-/// <summary>Garage, shops, tyres, tuning, the in-app store and the panels (jobs J32-J41).</summary>
+/// <summary>Garage, shops, tyres, tuning, the in-app store and the panels.</summary>
 public class ShopJobTests : GameTest
 {
 	// A player whose car and token a previous start left behind, started up to the main menu.
@@ -68,7 +68,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J32_GarageShowsTheCarAndEachButtonPresentsItsScene ()
+	public void GarageShowsTheCarAndEachButtonPresentsItsScene ()
 	{
 		StartAtMenu ();
 		GarageViewController garage = Open<GarageViewController> ("GarageScene");
@@ -98,7 +98,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J32_MenuVehicleSpawnerParksTheCarBraked ()
+	public void MenuVehicleSpawnerParksTheCarBraked ()
 	{
 		StartAtMenu ();
 		Engine.AddScene ("SpawnerScene", () => {
@@ -118,7 +118,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J33_ShopListsBuysAndEquipsAnItem ()
+	public void ShopListsBuysAndEquipsAnItem ()
 	{
 		StartAtMenu ();
 		GarageViewController garage = Open<GarageViewController> ("GarageScene");
@@ -146,7 +146,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J33_ConsumableCostsItsPriceAndTooLittleMoneyOffersTheStore ()
+	public void ConsumableCostsItsPriceAndTooLittleMoneyOffersTheStore ()
 	{
 		StartAtMenu (soft: 60);
 		GarageViewController garage = Open<GarageViewController> ("GarageScene");
@@ -168,7 +168,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J34_WardrobeHatShopDressesTheCharacter ()
+	public void WardrobeHatShopDressesTheCharacter ()
 	{
 		StartAtMenu ();
 		WardrobeViewController wardrobe = Open<WardrobeViewController> ("WardrobeScene");
@@ -194,7 +194,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J35_CustomiserBuysAndAppliesATint ()
+	public void CustomiserBuysAndAppliesATint ()
 	{
 		StartAtMenu (level: 2);
 		WardrobeViewController wardrobe = Open<WardrobeViewController> ("WardrobeScene");
@@ -223,7 +223,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J36_TyresEquipOnlyWhenOwned ()
+	public void TyresEquipOnlyWhenOwned ()
 	{
 		Player p = StartAtMenu ();
 		GarageViewController garage = Open<GarageViewController> ("GarageScene");
@@ -243,7 +243,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J37_TuningSavesBothValuesWithinTheLimitsAndCancelKeepsThem ()
+	public void TuningSavesBothValuesWithinTheLimitsAndCancelKeepsThem ()
 	{
 		Player p = StartAtMenu ();
 		GarageViewController garage = Open<GarageViewController> ("GarageScene");
@@ -275,7 +275,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J38_StoreListsProductsAndOnlyAPaidPurchaseCredits ()
+	public void StoreListsProductsAndOnlyAPaidPurchaseCredits ()
 	{
 		Player p = StartAtMenu ();
 		Present<IAPStoreController> (Find<CurrencyPanelController> ().OnGetHardCurrencyPressed);
@@ -307,7 +307,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J39_DiamondsConvertToGoldAfterConfirmation ()
+	public void DiamondsConvertToGoldAfterConfirmation ()
 	{
 		Player p = StartAtMenu ();
 		Present<IAPStoreController> (Find<CurrencyPanelController> ().OnGetSoftCurrencyPressed);
@@ -333,7 +333,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J40_CurrencyHeaderShowsTheBankAndHidesTheStoreWhenDisabled ()
+	public void CurrencyHeaderShowsTheBankAndHidesTheStoreWhenDisabled ()
 	{
 		Server.Handler.Seed.enableInAppStore = false;
 		StartAtMenu (soft: 123, hard: 7);
@@ -354,7 +354,7 @@ public class ShopJobTests : GameTest
 	}
 
 	[Fact]
-	public void J41_PanelsShowWhatTheyAreGiven ()
+	public void PanelsShowWhatTheyAreGiven ()
 	{
 		Player p = StartAtMenu (level: 3);
 		UserInfoPanelController info = Find<UserInfoPanelController> ();
