@@ -43,11 +43,6 @@ public class UnlockedItemPanelController : MonoBehaviour
       Sprite itemSprite = Resources.Load<Sprite>(anItem.ItemData.Rim.Sprite.Path);
       itemImage.sprite = itemSprite;       
     }
-    else if (anItem.ItemData.Rim != null && anItem.ItemData.Rim.Sprite != null && anItem.ItemData.Rim.Sprite.Path != null && anItem.ItemData.Rim.Sprite.Path.Length > 0)
-    {
-      Sprite itemSprite = Resources.Load<Sprite>(anItem.ItemData.Rim.Sprite.Path);
-      itemImage.sprite = itemSprite;       
-    } 
     else if (anItem.ItemData.VehicleTheme != null && anItem.ItemData.VehicleTheme.Sprite.Path != null && anItem.ItemData.VehicleTheme.Sprite.Path.Length > 0)
     {
       Sprite itemSprite = Resources.Load<Sprite>(anItem.ItemData.VehicleTheme.Sprite.Path);
