@@ -79,7 +79,7 @@ public class PlayerRaceResultListPopulator : MonoBehaviour
             preSortArray.Add(localpres);
         }
 
-        IList<PlayerRaceResult> sortedArray = preSortArray.OrderBy(PlayerRaceResult => PlayerRaceResult.finishTime).ToList();
+        IList<PlayerRaceResult> sortedArray = preSortArray.OrderBy(PlayerRaceResult => PlayerRaceResult.finishTime <= 0).ThenBy(PlayerRaceResult => PlayerRaceResult.finishTime).ToList();
 
         for(int i=0; i < sortedArray.Count; i++)
         {

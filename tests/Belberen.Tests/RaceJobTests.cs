@@ -310,7 +310,7 @@ public class RaceJobTests : GameTest
 	// ---- the rules the race rests on ----
 
 	[Fact]
-	public void CarStuckOnItsSideRespawnsAtTheLastCheckpointAndRacesOn ()
+	public void CarStuckOnItsSideRespawnsAtTheLastCheckpointAndRacesOnToTheResults ()
 	{
 		Player alice = Racer ("Alice"), bob = Racer ("Bob");
 		StartAs (alice);
@@ -326,7 +326,9 @@ public class RaceJobTests : GameTest
 		Assert.True (stuck == null);
 		Assert.Equal (150f, PlayerCar ().transform.position.x);
 		CrossFinish ();
-		RunUntil (() => ActiveScene () == "RaceEndScene", "RaceEndScene");
+		Results ();
+		// Bob has not raced the challenge yet: his result, with no time, goes after Alice's.
+		Assert.Equal (new[] { "1st Alice", "2nd Bob N/A" }, Object.FindObjectsOfType<PlayerRaceResultCell> ().Select (c => c.positionText.text + " " + c.usernameText.text + (c.timeText.text == "N/A" ? " N/A" : "")).OrderBy (t => t));
 	}
 
 	// A matched race's run replaces the player's result, or is added when the race has none.
