@@ -58,7 +58,7 @@ public class SpawnHandler : ScriptableObject {
 
         VehicleBuilder builder = ScriptableObject.CreateInstance<VehicleBuilder>();
         vehicleGameObject = builder.BuildVehicleAtPosition(aVehicle, anOutfit, playerStats, new Vector3(LastSpawnpointLocation.x, LastSpawnpointLocation.y+1f, LastSpawnpointLocation.z));
-        heroGameObject = SpawnHeroOnVehicle(vehicleGameObject);
+        heroGameObject = SpawnHeroOnVehicle(vehicleGameObject, playerStats);
         spawnCount++;
 
 		if (isTransparent) {
@@ -145,7 +145,7 @@ public class SpawnHandler : ScriptableObject {
     /// to CarBody, and the hero is parented to it. Without a bandana path it returns null, after
     /// the hero has already been created.
     /// </summary>
-    GameObject SpawnHeroOnVehicle(GameObject aVehicle)
+    GameObject SpawnHeroOnVehicle(GameObject aVehicle, PlayerStats playerStats)
 	{
 		GameObject carBody = aVehicle.transform.FindChild("CarBody").gameObject;
 		
@@ -163,8 +163,7 @@ public class SpawnHandler : ScriptableObject {
 		
 		heroInstance.transform.SetParent(carBody.transform);
 
-        Player player = GameData.SharedData().localPlayer;
-        string bandanaPath = GetInGameBandanaPath(player);
+        string bandanaPath = GetInGameBandanaPath(playerStats);
         if (bandanaPath == null) {
             return null;
         }
@@ -184,14 +183,14 @@ public class SpawnHandler : ScriptableObject {
         return heroInstance;
 	}
 
-    private string GetInGameBandanaPath(Player aPlayer)
+    private string GetInGameBandanaPath(PlayerStats playerStats)
     {
-        Jalrivik.Belberen.Common.SpriteResource aSpriteResource = aPlayer.Stats.InGameBandanaSprite;
+        Jalrivik.Belberen.Common.SpriteResource aSpriteResource = playerStats.InGameBandanaSprite;
         if (aSpriteResource != null)
         {
             return aSpriteResource.Path;
         }
-        Debug.LogError("Cannot find bandana sprite for user " + aPlayer.Id + ", player stats bandana = " + aPlayer.Stats.InGameBandanaSprite);
+        Debug.LogError("Cannot find bandana sprite, player stats bandana = " + playerStats.InGameBandanaSprite);
         return null;
     }
 

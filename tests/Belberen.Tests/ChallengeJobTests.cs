@@ -99,6 +99,7 @@ public class ChallengeJobTests : GameTest
 	public void AcceptAnIncomingChallengeRacesTheChallengersGhost ()
 	{
 		Player ann = NewRacer ("ann"), bob = NewRacer ("bob");
+		Server.Handler.SetProgress (bob.Id, 1, 500);
 		Server.Handler.MakeFriends (bob.Id, ann.Id);
 		Race sent = Server.Handler.generateChallenge (bob.Id, ann.Id);
 		Server.Handler.submitReplay (bob.Id, sent.Id, Run (bob, 2));
@@ -115,8 +116,9 @@ public class ChallengeJobTests : GameTest
 		Assert.Equal (sent.Id, CurrentRace ().Id);
 		Assert.Equal (ChallengeState.PLAYER2_RACING_CHALLENGE_STATE, CurrentRace ().ChallengeState);
 		Engine.Run (60);
-		// bob's run is played on a ghost: one unit per half second.
+		// bob's run is played on a ghost: one unit per half second. Its driver wears bob's bandana.
 		Assert.Contains (Object.FindObjectsOfType<VehicleRecordNode> (), n => Mathf.Abs (n.body.transform.position.x - 2f) < 0.1f);
+		Assert.Equal (new[] { "bandana_0", "bandana_1" }, Object.FindObjectsOfType<SpriteRenderer> ().Where (r => r.name == "bandana").Select (r => r.sprite.name.Substring (r.sprite.name.LastIndexOf ('/') + 1)).OrderBy (n => n));
 	}
 
 	[Fact]
