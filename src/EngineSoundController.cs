@@ -103,17 +103,19 @@ public class EngineSoundController : MonoBehaviour {
 	    // Both load sources share the rev pitch, so they stay in tune with the engine note.
 	    decelerationAudioSource.pitch = aSource.pitch;
 		
-		// Within plus or minus 0.01 both are silenced; otherwise only one side's volume is set and
-		// the other keeps its previous value.
+		// Within plus or minus 0.01 both are silenced; otherwise one side plays and the other is
+		// silenced.
 		if (instantLoad > 0.01f)
 		{
 		    //play dec source if instantLoad is > 0
 		    decelerationAudioSource.volume = instantLoad;
+		    accelerationAudioSource.volume = 0f;
 		}
 		else if(instantLoad < -0.01f)
 		{
 		    //play acc source if instantLoad is < 0
 		    accelerationAudioSource.volume = -instantLoad;
+		    decelerationAudioSource.volume = 0f;
 		}
 		else
 		{
