@@ -3,11 +3,11 @@
 /// </summary>
 public enum CarLayerOrder
 {
-	Frame,
-	ThemeSkin,
-	FrameAccent,
 	Chassis,
 	Strut,
 	Tire,
 	Rim,
+	Frame,
+	ThemeSkin,
+	FrameAccent,
 }
