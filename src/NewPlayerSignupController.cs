@@ -93,7 +93,7 @@ public class NewPlayerSignupController : MonoBehaviour {
                 finishedView.SetActive(false);
                 npcBelberen.SetActive(true);
 
-                EventHandler.SharedEventHandler().TutorialShowRewardPanel();
+                EventHandler.SharedEventHandler().TutorialShowCarSelectionPanel();
 
                 break;
 
