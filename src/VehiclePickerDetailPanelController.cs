@@ -138,7 +138,7 @@ public class VehiclePickerDetailPanelController : MonoBehaviour
 				actionDelegate.SendMessage("ApplyEntry", currentItem);
 				break;
 			case UnlockStatus.UNLOCKED:
-				actionDelegate.SendMessage("PurchaseEntry", currentItem);
+				actionDelegate.SendMessage("PurchaseItem", currentItem);
 				break;
 		}
 	}

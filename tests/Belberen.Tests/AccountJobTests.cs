@@ -188,6 +188,7 @@ public class AccountJobTests : GameTest
 	[Fact]
 	public void OnboardingSignsUpShowsRewardsPicksACarAndReturnsToTheGame ()
 	{
+		GameAnalyticsSDK.GA_Events.Clear ();
 		NewPlayerSignupController wizard = OpenWizard ();
 		RunUntil (() => wizard.welcomeMessageView.activeSelf, "simple signup");
 		Player guest = GameData.SharedData ().localPlayer;
@@ -211,6 +212,10 @@ public class AccountJobTests : GameTest
 
 		wizard.DidPressFinishButton ();
 		RunUntil (() => ActiveScene () == "MenuScene", "menu after onboarding");
+		// Each screen and the chosen car send their own event.
+		string car = cell.GetItem ().Id;
+		Assert.Equal (new[] { "TutorialShowRewardPanel", "TutorialShowCarSelectionPanel", "TutorialCarSelectionClicked:" + car, "TutorialCarSelectionChosen:" + car, "TutorialShowPlayerCardPanel" },
+			GameAnalyticsSDK.GA_Events.Recorded.Select (e => e.Name).Where (n => n.StartsWith ("TutorialShow") || n.StartsWith ("TutorialCar")));
 	}
 
 	[Fact]
