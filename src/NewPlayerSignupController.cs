@@ -235,7 +235,7 @@ public class NewPlayerSignupController : MonoBehaviour {
         {
             InitialMessageController initialMessageController = initialMessageView.GetComponent<InitialMessageController>();
 
-            initialMessageController.HandleSignupFailure("Cannot setup your profile at the moment, try again?");              
+            initialMessageController.HandleSignupFailure(aMessage);              
 
         }
 

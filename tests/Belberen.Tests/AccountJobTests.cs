@@ -230,11 +230,50 @@ public class AccountJobTests : GameTest
 		Assert.Equal ("Cannot setup your profile at the moment, try again?", initial.statusLabel.text);
 		Assert.False (initial.loadingIndicator.activeSelf);
 
+		// A server that answers with its own error: the wizard shows the text for it.
+		using (ServeFailures (port)) {
+			wizard.DidPressAPIErrorRetryButton ();
+			RunUntil (() => initial.retryButton.gameObject.activeSelf, "the server's error");
+			Assert.Equal ("An Error occured, please try again", initial.statusLabel.text);
+		}
 		using (GameServer.GameServerHost again = GameServer.GameServerHost.Start (port, Server.Handler)) {
 			wizard.DidPressAPIErrorRetryButton ();
 			Assert.False (initial.retryButton.gameObject.activeSelf);
 			RunUntil (() => wizard.welcomeMessageView.activeSelf, "retried signup");
 		}
+	}
+
+	/// <summary>Every call the service receives throws its InternalErrorException.</summary>
+	public class FailingService : System.Reflection.DispatchProxy
+	{
+		protected override object Invoke (System.Reflection.MethodInfo method, object[] args)
+		{
+			throw new Jalrivik.Api.InternalErrorException ();
+		}
+	}
+
+	/// <summary>Serves the game's own processor over a failing service on the port, until disposed.</summary>
+	static System.Net.HttpListener ServeFailures (int port)
+	{
+		var listener = new System.Net.HttpListener ();
+		listener.Prefixes.Add ("http://127.0.0.1:" + port + "/");
+		listener.Start ();
+		var processor = new BelberenService.Processor (System.Reflection.DispatchProxy.Create<BelberenService.Iface, FailingService> ());
+		System.Threading.Tasks.Task.Run (() => {
+			try {
+				while (true) {
+					System.Net.HttpListenerContext context = listener.GetContext ();
+					var output = new Thrift.Transport.TMemoryBuffer ();
+					processor.Process (new Thrift.Protocol.TBinaryProtocol (new Thrift.Transport.TStreamTransport (context.Request.InputStream, null)), new Thrift.Protocol.TBinaryProtocol (output));
+					byte[] reply = output.GetBuffer ();
+					context.Response.OutputStream.Write (reply, 0, reply.Length);
+					context.Response.Close ();
+				}
+			} catch (System.Exception) {
+				// stopped
+			}
+		});
+		return listener;
 	}
 
 	// ---- pick a username ----
