@@ -132,7 +132,7 @@ public class CreateChallengeViewController : MonoBehaviour
 	}
 
 	public void OnFindFriendsButtonPressed() {
-		EventHandler.SharedEventHandler().FriendsOpenSearchPress(friendsListPopulator.GetFriendCount());
+		EventHandler.SharedEventHandler().ChallengeSearchFriendPress(friendsListPopulator.GetFriendCount());
 		bool animate = true;
 		NavigationController.SharedController().PushScene("FriendsScene", "presentFriendSearch");
 	}
