@@ -172,8 +172,7 @@ public class TuningMenu: MonoBehaviour {
 
     // Cancel and return to the garage
     public void OnCancelButtonPressed() {
-        // Unlike the other events, the path is sent here with slashes unchanged.
-        EventHandler.SharedEventHandler().TuningCancelPress(this._currentVehicle.BodySprite.Path);
+        EventHandler.SharedEventHandler().TuningCancelPress(this._currentVehicle.BodySprite.Path.Replace("/", "."));
         this.ReturnToGarage();
     }
 

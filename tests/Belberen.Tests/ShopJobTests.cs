@@ -247,6 +247,7 @@ public class ShopJobTests : GameTest
 	{
 		Player p = StartAtMenu ();
 		GarageViewController garage = Open<GarageViewController> ("GarageScene");
+		GameAnalyticsSDK.GA_Events.Clear ();
 		TuningMenu tuning = Present<TuningMenu> (garage.OnTuningButtonPressed);
 		tuning.drivetrainSlider.value = 2;
 		tuning.OnGearSliderChange ();
@@ -267,6 +268,10 @@ public class ShopJobTests : GameTest
 		Assert.Equal (-3, Local ().Vehicle.Customization.Tuning.SuspensionModifier);
 		Assert.Equal (-3, Server.Handler.getPlayer (p.Id).Vehicle.Customization.Tuning.SuspensionModifier);
 		Assert.Empty (Engine.Exceptions);
+		// Every tuning event, the cancel too, names the car's body path with dots.
+		string car = p.Vehicle.BodySprite.Path.Replace ("/", ".");
+		Assert.Equal (new[] { "TuningShow:" + car, "TuningEngineChange:" + car, "TuningCancelPress:" + car },
+			GameAnalyticsSDK.GA_Events.Recorded.Select (e => e.Name).Where (n => n.StartsWith ("Tuning")).Take (3));
 	}
 
 	static InAppPurchaseProductCellController Product (string id)
