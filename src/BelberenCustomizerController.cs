@@ -266,7 +266,7 @@ public class BelberenCustomizerController : MonoBehaviour {
 
 	public void ApiRequestException( Jalrivik.Belberen.ItemNotOwnedException ex, String method ) {
 		
-		String title = "Item now owned";
+		String title = "Item not owned";
 		String message = "You seem to be trying to equip an item you do not own. Check the ownership state of the item or try again later.";
 		
 		this.messagePanel.ShowMessage (title, message, "Ok");
