@@ -142,8 +142,8 @@ public class SpawnHandler : ScriptableObject {
     
     /// <summary>
     /// The hero is created at the seat with the last spawn rotation. The body and hand are hinged
-    /// to CarBody, and the hero is parented to it. Without a bandana path it returns null, after
-    /// the hero has already been created.
+    /// to CarBody, and the hero is parented to it. Without a bandana path the hero keeps the
+    /// prefab's bandana.
     /// </summary>
     GameObject SpawnHeroOnVehicle(GameObject aVehicle, PlayerStats playerStats)
 	{
@@ -164,15 +164,13 @@ public class SpawnHandler : ScriptableObject {
 		heroInstance.transform.SetParent(carBody.transform);
 
         string bandanaPath = GetInGameBandanaPath(playerStats);
-        if (bandanaPath == null) {
-            return null;
+        if (bandanaPath != null) {
+            Sprite bandana = Resources.Load<Sprite>(bandanaPath);
+
+            GameObject bandanaGO = heroInstance.transform.FindChild("Belberen_body").transform.FindChild("bandana").gameObject;
+            SpriteRenderer bandanaSR = bandanaGO.GetComponent<SpriteRenderer>();
+            bandanaSR.sprite = bandana;
         }
-
-        Sprite bandana = Resources.Load<Sprite>(bandanaPath);
-
-        GameObject bandanaGO = heroInstance.transform.FindChild("Belberen_body").transform.FindChild("bandana").gameObject;
-        SpriteRenderer bandanaSR = bandanaGO.GetComponent<SpriteRenderer>();
-        bandanaSR.sprite = bandana;
 
 
         // apply customization to hero

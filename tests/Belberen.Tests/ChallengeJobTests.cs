@@ -379,8 +379,11 @@ public class ChallengeJobTests : GameTest
 		practiceGhost.isTransparent = true;
 		practiceGhost.outfitDataObject = me.Outfit;
 		practiceGhost.StoreLastSpawnPoint (Vector3.one, Quaternion.identity);
+		// A player with no in-game bandana still gets a see-through, tinted driver.
+		me.Stats.InGameBandanaSprite = null;
 		GameObject ghost = practiceGhost.SpawnVehicleAtLastSpawnPoint (me);
 		Assert.All (ghost.GetComponentsInChildren<SpriteRenderer> (), r => Assert.Equal (0.5f, r.color.a));
+		Assert.Equal (new Color ((float)tint.R, (float)tint.G, (float)tint.B, 0.5f), practiceGhost.heroGameObject.transform.Find ("Belberen_head").GetComponent<SpriteRenderer> ().color);
 		practiceGhost.heroGameObject.GetComponent<HeroPhysics> ().ConvertToGhost (true);
 		ghost.GetComponent<VehiclePhysics> ().ConvertToGhost (true, 20, "RivalCar");
 		Engine.Frame ();
