@@ -84,10 +84,6 @@ public class ChallengeHistoryPanel : MonoBehaviour
     private String GetReadableChallengeFromState(Race aChallenge, bool isUser1 = true)
     {
         ChallengeState cstate = aChallenge.ChallengeState;
-        if (cstate != ChallengeState.FINISHED_CHALLENGE_STATE)
-        {
-            return "Pending Challenge";
-        }
         RaceResult localPlayerResult = null;
         RaceResult opponentResult = null;
         string localPlayerId = GameData.SharedData().localPlayer.Id;
@@ -106,7 +102,7 @@ public class ChallengeHistoryPanel : MonoBehaviour
 
         String answer;
 
-        bool localPlayerIsWinner = localPlayerResult.RaceTime < opponentResult.RaceTime;
+        bool localPlayerIsWinner = cstate == ChallengeState.FINISHED_CHALLENGE_STATE && localPlayerResult.RaceTime < opponentResult.RaceTime;
 
         if (isUser1)
         {  // you are user 1, your opponent is user 2

@@ -74,10 +74,6 @@ public class ChallengePanel : MonoBehaviour
     private String GetReadableChallengeFromState(Race aChallenge, bool isUser1 = true)
     {
         ChallengeState cstate = aChallenge.ChallengeState;
-        if (cstate != ChallengeState.FINISHED_CHALLENGE_STATE)
-        {
-            return "Pending Challenge";
-        }
         RaceResult localPlayerResult = null;
         RaceResult opponentResult = null;
         string localPlayerId = GameData.SharedData().localPlayer.Id;
@@ -96,7 +92,7 @@ public class ChallengePanel : MonoBehaviour
 
         String answer;
 
-        bool localPlayerIsWinner = localPlayerResult.RaceTime < opponentResult.RaceTime;
+        bool localPlayerIsWinner = cstate == ChallengeState.FINISHED_CHALLENGE_STATE && localPlayerResult.RaceTime < opponentResult.RaceTime;
 
         if (isUser1)
         {  // you are user 1, your opponent is user 2
